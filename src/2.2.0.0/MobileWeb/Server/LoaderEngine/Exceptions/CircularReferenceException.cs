@@ -1,0 +1,17 @@
+using System;
+
+namespace Com.CylaTec.Api.LoaderEngine.Exceptions
+{
+    class CircularReferenceException : System.Exception
+    {
+        internal CircularReferenceException() : base() {}
+
+        public override string Message
+        {
+            get
+            {
+                return "The template contains circular references";
+            }
+        }
+    }
+}

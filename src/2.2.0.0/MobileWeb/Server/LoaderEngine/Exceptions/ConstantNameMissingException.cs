@@ -1,0 +1,17 @@
+using System;
+
+namespace Com.CylaTec.Api.LoaderEngine.Exceptions
+{
+    class ConstantNameMissingException : System.Exception
+    {
+        internal ConstantNameMissingException() : base() {}
+
+        public override string Message
+        {
+            get
+            {
+                return "The template is missing a constant name";
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace Com.CylaTec.Api.LoaderEngine.Exceptions
+{
+    class FlagNameMissingException : System.Exception
+    {
+        internal FlagNameMissingException() : base() {}
+
+        public override string Message
+        {
+            get
+            {
+                return "The template is missing a flag name";
+            }
+        }
+    }
+}

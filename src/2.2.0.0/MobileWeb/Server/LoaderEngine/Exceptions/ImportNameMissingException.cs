@@ -1,0 +1,17 @@
+using System;
+
+namespace Com.CylaTec.Api.LoaderEngine.Exceptions
+{
+    class ImportNameMissingException : System.Exception
+    {
+        internal ImportNameMissingException() : base() {}
+
+        public override string Message
+        {
+            get
+            {
+                return "The template is missing an import name";
+            }
+        }
+    }
+}

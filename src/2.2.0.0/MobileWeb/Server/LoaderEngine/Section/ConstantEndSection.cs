@@ -1,0 +1,4 @@
+namespace Com.CylaTec.Api.LoaderEngine.Section
+{
+    class ConstantEndSection : AbstractSection {}
+}

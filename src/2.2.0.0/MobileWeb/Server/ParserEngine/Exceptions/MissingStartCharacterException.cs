@@ -1,0 +1,18 @@
+using System;
+
+namespace Com.CylaTec.Api.ParserEngine.Exceptions
+{
+    class MissingStartCharacterException : System.Exception
+    {
+        internal MissingStartCharacterException() :
+            base() {}
+
+        public override string Message
+        {
+            get
+            {
+                return "The document is missing a start character";
+            }
+        }
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using Com.CylaTec.Api.LoaderEngine.Exceptions;
+
+namespace Com.CylaTec.Api.LoaderEngine.Section
+{
+	internal class RootSection : AbstractSection
+	{
+		private string m_name;
+
+		private List<AbstractSection> m_sections;
+		private RootSection m_parent;
+
+		internal RootSection(string name, TemplateLoaderDelegate templateLoaderDelegate, PreprocessingSeparatorsInterface preprocessingSeparators, RootSection parent)
+		{
+			CheckForCircularReference(name, parent);
+
+			m_name = name;
+			m_sections = new List<AbstractSection>();
+			m_parent = parent;
+
+			string template = templateLoaderDelegate(name);
+			string[] imports = template.ToString().Split(new string[]{ preprocessingSeparators.Import }, StringSplitOptions.None);
+
+			if (!IsOdd(imports.Length))
+				throw new OddNumberOfImportSeperatorsException();
+
+			for (int i = 0; i < imports.Length; ++i)
+				if (IsOdd(i))
+					m_sections.Add(
+						new RootSection(imports[i], templateLoaderDelegate, preprocessingSeparators, this));
+				else
+					Parse(imports[i], preprocessingSeparators);
+		}
+
+		internal void Parse(string template, PreprocessingSeparatorsInterface preprocessingSeparators)
+		{
+			int pos = 0;
+
+			for (; ; )
+			{
+				//start position of constant start and end
+				int gcseSt = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, pos);
+				//start position of flag start and end
+				int gfseSt = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, pos);
+
+				if (gcseSt == -1 && gfseSt == -1)
+					break;
+
+				if (IsLessThan(gfseSt, gcseSt))
+				{
+					if (pos != gfseSt)
+						m_sections.Add(new ContentSection(template.Substring(pos, gfseSt - pos)));
+
+					int gfseEd = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, gfseSt + 1);
+					if (gfseEd == -1)
+						throw new OddNumberOfFlagGetSetSeperatorsException();
+
+					string tag = template.Substring(gfseSt + preprocessingSeparators.GetSetFlagStartEnd.Length, gfseEd - gfseSt - preprocessingSeparators.GetSetFlagStartEnd.Length);
+					string[] tagData = tag.Split(new string[] { preprocessingSeparators.GetSetFlagCenter }, 2, StringSplitOptions.None);
+
+				if (tagData.Length == 2)
+				{
+					if (tagData[1].Contains(preprocessingSeparators.GetSetConstantStartEnd))
+						throw new ConstantInFlagException();
+
+					m_sections.Add(new FlagGetSection(tagData[0], tagData[1]));
+				}
+				else
+					m_sections.Add(new FlagSetSection(tagData[0]));
+
+				pos = gfseEd + preprocessingSeparators.GetSetFlagStartEnd.Length;
+				}
+				else
+				{
+					if (pos != gcseSt)
+						m_sections.Add(new ContentSection(template.Substring(pos, gcseSt - pos)));
+
+					int gcseEd = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, gcseSt + 1);
+					if (gcseEd == -1)
+						throw new OddNumberOfConstantGetSetSeperatorsException();
+
+					string tag = template.Substring(gcseSt + preprocessingSeparators.GetSetConstantStartEnd.Length, gcseEd - gcseSt - preprocessingSeparators.GetSetConstantStartEnd.Length);
+					string[] tagData = tag.Split(new string[] { preprocessingSeparators.GetSetConstantCenter }, 2, StringSplitOptions.None);
+
+					if (tagData.Length == 2)
+					{
+						if (tagData[1].Contains(preprocessingSeparators.GetSetFlagStartEnd))
+							throw new FlagInConstantException();
+
+						m_sections.Add(new ConstantSetSection(tagData[0], tagData[1]));
+					}
+					else
+						m_sections.Add(new ConstantGetSection(tagData[0]));
+
+					pos = gcseEd + preprocessingSeparators.GetSetConstantStartEnd.Length;
+				}
+			}
+
+			if (pos < template.Length)
+				m_sections.Add(new ContentSection(template.Substring(pos, template.Length - pos)));
+		}
+
+		private static void CheckForCircularReference(string name, RootSection parent)
+		{
+			for (RootSection root = parent; root != null; root = root.m_parent)
+				if (root.m_name == name)
+					throw new CircularReferenceException();
+		}
+
+		private static bool IsOdd(int value)
+		{
+			return (value & 1) == 1;
+		}
+
+		internal override void WriteToContext(LoaderContext context)
+		{
+			foreach (AbstractSection section in m_sections)
+				section.WriteToContext(context);
+		}
+
+		internal static bool IsLessThan(int value, int compare)
+		{
+			if (value == -1)
+				return false;
+			else if (compare == -1)
+				return true;
+			else
+				return value < compare;
+		}
+	}
+}

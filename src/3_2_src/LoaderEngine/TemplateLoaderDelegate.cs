@@ -1,0 +1,4 @@
+namespace Com.CylaTec.Api.LoaderEngine
+{
+	internal delegate string TemplateLoaderDelegate(string name);
+}

@@ -1,0 +1,4 @@
+namespace Com.CylaTec.Jade.LoaderEngine
+{
+    internal delegate string TemplateLoaderDelegate(string name);
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace Com.CylaTec.Jade.ParserEngine.Exceptions
+{
+    internal class TagNameInvalidException : Exception
+    {
+        internal TagNameInvalidException()
+        {
+        }
+
+        public override string Message
+        {
+            get
+            {
+                return "The tag name is not valid";
+            }
+        }
+    }
+}

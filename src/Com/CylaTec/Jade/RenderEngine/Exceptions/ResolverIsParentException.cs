@@ -1,0 +1,19 @@
+using System;
+
+namespace Com.CylaTec.Jade.RenderEngine.Exceptions
+{
+    internal class ResolverIsParentException : Exception
+    {
+        internal ResolverIsParentException()
+        {
+        }
+
+        public override string Message
+        {
+            get
+            {
+                return "The resolver is a parent";
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace QuavaTix.Exceptions
+{
+    /// <remarks>
+    /// This exception type is immutable.
+    /// </remarks>
+    public class NodeDoesNotHaveContainerException : Exception
+    {
+        internal NodeDoesNotHaveContainerException()
+        {
+        }
+
+        public override string Message
+        {
+            get
+            {
+                return "The node is not a container node";
+            }
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Com.CylaTec.Api.DataEngine.Handler.Self
+{
+  internal class KeyedCollectionSelfHandler : AbstractSelfHandler
+  {
+    internal KeyedCollectionSelfHandler(ReflectionCache reflectionCache, object value)
+      : base(reflectionCache, value)
+    {
+    }
+
+    internal override IEnumerator<object> Parse()
+    {
+      Type type = m_value.GetType();
+      if (m_reflectionCache.IsDictionaryFlagCached(type))
+      {
+        return m_successor.Parse();
+      }
+
+      Boolean isHashTable = typeof(Hashtable).IsAssignableFrom(type);
+      Boolean isDictionary = IsDictionary(type);
+
+      m_reflectionCache.AddDictionaryFlag(type, isHashTable || isDictionary);
+      if (!isHashTable && !isDictionary)
+      {
+        return m_successor.Parse();
+      }
+
+      List<object> collection = new List<object>();
+      collection.Add(m_value);
+      return collection.GetEnumerator();
+    }
+
+    private static Boolean IsDictionary(Type type)
+    {
+      if (!type.IsGenericType)
+      {
+        return false;
+      }
+
+      Type[] typeArguments = type.GetGenericArguments();
+      if (typeArguments.Length != 2)
+      {
+        return false;
+      }
+
+      Type keyValueType = typeof(Dictionary<,>);
+      Type genericType = keyValueType.MakeGenericType(typeArguments);
+      if (!genericType.IsAssignableFrom(type))
+      {
+        return false;
+      }
+
+      return true;
+    }
+  }
+}

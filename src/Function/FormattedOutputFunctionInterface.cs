@@ -1,0 +1,9 @@
+using QuavaTix.Extender;
+
+namespace QuavaTix.Interfaces.Function
+{
+	public interface FormattedOutputFunctionInterface
+	{
+		string Invoke(NodeExtender nodeExtender);
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+namespace Com.CylaTec.Jade.LoaderEngine.Exceptions
+{
+	internal class CircularReferenceException : Exception
+	{
+		internal CircularReferenceException() {}
+
+		public override String Message
+		{
+			get { return "The document has circular references"; }
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Collections;
+using System;
+namespace Com.CylaTec.Jade.DataEngine.Handler.Self
+{
+	internal class CachedKeyedCollectionSelfHandler : AbstractSelfHandler
+	{
+		internal CachedKeyedCollectionSelfHandler(ReflectionCache reflectionCache, Object value)
+			: base(reflectionCache, value)
+		{
+		}
+
+		internal override IEnumerator<Object> Parse()
+		{
+			Type type = m_value.GetType();
+			if (!m_reflectionCache.IsDictionaryFlagValid(type))
+			{
+				return m_successor.Parse();
+			}
+
+			List<Object> immutableList = new List<Object>();
+			immutableList.Add(m_value);
+			return immutableList.GetEnumerator();
+		}
+	}
+}

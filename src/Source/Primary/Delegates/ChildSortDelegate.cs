@@ -1,0 +1,4 @@
+namespace QuavaTix.Delegates
+{
+  public delegate int ChildSortDelegate(object[] valuesOne, object[] valuesTwo);
+}

@@ -1,0 +1,4 @@
+namespace QuavaTix.Delegates
+{
+  public delegate string FormatterDelegate(object value);
+}

@@ -1,0 +1,6 @@
+using QuavaTix.Extender;
+
+namespace QuavaTix.Delegates
+{
+  public delegate void ObserverFunctionDelegate(NodeExtender nodeExtender);
+}

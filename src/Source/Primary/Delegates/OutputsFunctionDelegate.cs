@@ -1,0 +1,6 @@
+using QuavaTix.Extender;
+
+namespace QuavaTix.Delegates
+{
+  public delegate string[] OutputsFunctionDelegate(NodeExtender nodeExtender);
+}

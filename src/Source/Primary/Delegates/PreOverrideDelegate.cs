@@ -1,0 +1,6 @@
+using QuavaTix.Extender;
+
+namespace QuavaTix.Delegates
+{
+  public delegate object[] PreOverrideDelegate(NodeExtender nodeExtender);
+}

@@ -1,0 +1,4 @@
+namespace QuavaTix.Delegates
+{
+  public delegate int SelfSortDelegate(object valueOne, object valueTwo);
+}

@@ -1,0 +1,9 @@
+using QuavaTix.Extender;
+
+namespace QuavaTix.Interfaces.Override
+{
+  public interface PreOverrideInterface
+  {
+    object[] Invoke(NodeExtender nodeExtender);
+  }
+}

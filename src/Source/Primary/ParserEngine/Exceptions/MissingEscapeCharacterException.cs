@@ -1,0 +1,19 @@
+using System;
+
+namespace Com.CylaTec.Api.ParserEngine.Exceptions
+{
+  internal class MissingEscapeCharacterException : Exception
+  {
+    internal MissingEscapeCharacterException()
+    {
+    }
+    
+    public override string Message
+    {
+      get
+      {
+        return Constant.EXCEPTION_MISSING_ESCAPE_CHARACTER;
+      }
+    }    
+  }
+}

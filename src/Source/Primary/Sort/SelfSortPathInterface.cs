@@ -1,0 +1,12 @@
+using QuavaTix.Path;
+
+namespace QuavaTix.Interfaces.Sort
+{
+  public interface SelfSortPathInterface : SelfSortInterface
+  {
+    AbstractPath Path
+    {
+      get;
+    }
+  }
+}
