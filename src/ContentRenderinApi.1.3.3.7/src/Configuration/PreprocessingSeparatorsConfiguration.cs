@@ -48,7 +48,7 @@ namespace QuavaTix.Configuration
             }
         }
 
-        public String GetSetConstantStart
+        public String SetOutConstantStart
         {
             get
             {
@@ -60,7 +60,7 @@ namespace QuavaTix.Configuration
             }
         }
 
-        public String GetSetConstantEnd
+        public String SetOutConstantEnd
         {
             get
             {
@@ -72,7 +72,7 @@ namespace QuavaTix.Configuration
             }
         }
 
-        public String GetSetConstantCenter
+        public String SetConstantCenter
         {
             get
             {
@@ -84,7 +84,7 @@ namespace QuavaTix.Configuration
             }
         }
 
-        public String GetSetFlagStart
+        public String OnOutFlagStart
         {
             get
             {
@@ -96,7 +96,7 @@ namespace QuavaTix.Configuration
             }
         }
 
-        public String GetSetFlagEnd
+        public String OnOutFlagEnd
         {
             get
             {
@@ -108,7 +108,7 @@ namespace QuavaTix.Configuration
             }
         }
 
-        public String GetSetFlagCenter
+        public String OutFlagCenter
         {
             get
             {
