@@ -10,6 +10,11 @@ namespace QuavaTix.Tests
 {
     public class CallbackTests
     {
+        private static int ByAge(NodeExtender one, NodeExtender two)
+        {
+            return one.FetchRawProperty<int>("Age").CompareTo(two.FetchRawProperty<int>("Age"));
+        }
+
         private static int ByName(NodeExtender one, NodeExtender two)
         {
             return string.CompareOrdinal(one.FetchRawProperty<string>("Name"), two.FetchRawProperty<string>("Name"));
@@ -28,6 +33,18 @@ namespace QuavaTix.Tests
             });
 
             Assert.Equal("ab|321|pOqO", result);
+        }
+
+        [Fact]
+        public void FirstMatchingPreOverrideWins()
+        {
+            string result = TestTemplate.Render("[xs:<[*]>]", t =>
+            {
+                t.AddPreOverride("xs", n => new object[] { "a", "b" });
+                t.AddPreOverride(new[] { "xs" }, n => new object[] { "c" });
+            });
+
+            Assert.Equal("<a><b>", result);
         }
 
         [Fact]
@@ -102,5 +119,17 @@ namespace QuavaTix.Tests
             }));
         }
 
+        [Fact]
+        public void ChainedSortsBreakTiesInOrder()
+        {
+            string result = TestTemplate.Render("[f:[.Kids:[.Name] ]]", t =>
+            {
+                t.AddNamedParameter("f", Family.Create());
+                t.AddSort("Kids", ByAge);
+                t.AddSort("Kids", ByName);
+            });
+
+            Assert.Equal("Bea Zed Amy ", result);
+        }
     }
 }

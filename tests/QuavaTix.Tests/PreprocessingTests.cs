@@ -21,6 +21,14 @@ namespace QuavaTix.Tests
         }
 
         [Theory]
+        [InlineData("<=>a=<=>b=1</=><=>c=2</=>x</=>(<=>a</=>,<=>b</=>,<=>c</=>)", "(x,1,2)")]
+        [InlineData("<=>a=<|>f</|><|>g</|>x</=>(<=>a</=>,<|>f|F</|>,<|>g|G</|>)", "(x,F,G)")]
+        public void AdjacentDefinitionsInsideABlockAllSurvive(string text, string expected)
+        {
+            Assert.Equal(expected, TestTemplate.Render(text));
+        }
+
+        [Theory]
         [InlineData("<+>a", "ImportEndSeparatorMissingException")]
         [InlineData("<+>a<+>b</+>", "ImportEndSeparatorMissingException")]
         [InlineData("a</+>", "ImportStartSeparatorMissingException")]

@@ -86,6 +86,7 @@ namespace QuavaTix.Data {
                             values.Add(value);
                         }
                     }
+                    break;
                 }
             }
             if(!anyPreOverride) {

@@ -29,7 +29,13 @@ namespace QuavaTix.Data.Comparer
         public
         int Compare(AbstractData dataOne, AbstractData dataTwo)
         {
-            return m_sortPathInterface.Compare(new NodeExtender(dataOne), new NodeExtender(dataTwo));
+            int result = m_sortPathInterface.Compare(new NodeExtender(dataOne), new NodeExtender(dataTwo));
+
+            if (result != 0) return result;
+
+            if (m_successor != null) return m_successor.Compare(dataOne, dataTwo);
+
+            return 0;
         }
     }
 }

@@ -257,6 +257,7 @@ namespace Com.CylaTec.Api.LoaderEngine
                     sections.RemoveAt(i);
                     sections.Insert((endIndex - j), temp);
                     j++;
+                    i--;
                 }
             }
 
