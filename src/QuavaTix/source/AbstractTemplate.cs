@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
+using System.Diagnostics;
 
 using QuavaTix.Exceptions;
 using QuavaTix.Envelope;
@@ -17,6 +18,7 @@ using QuavaTix.Interfaces.Sort;
 using QuavaTix.Path;
 using QuavaTix.Delegates;
 using QuavaTix.Extender;
+using QuavaTix.Configuration;
 
 using Com.CylaTec.Api.LoaderEngine;
 using Com.CylaTec.Api.DataEngine;
@@ -43,6 +45,8 @@ namespace QuavaTix
         private PreprocessingSeparatorsContext m_preprocessingSeparatorsContext = new PreprocessingSeparatorsContext();
 
         private Func<string, string> m_documentOverride;
+
+        private List<StringBuilder> m_loggers = new List<StringBuilder>();
 
         protected abstract string LoadTemplate(string name);
 
@@ -633,8 +637,27 @@ namespace QuavaTix
             
             DefaultNode node = new DefaultNode();
 
+            List<TraceListener> traceListeners = new List<TraceListener>();
+            foreach (StringBuilder logger in m_loggers)
+            {
+                TraceListener traceListener = new TextWriterTraceListener(new StringWriter(logger));
+                traceListeners.Add(traceListener);
+                Trace.Listeners.Add(traceListener);
+            }
+
             DocumentParser documentParserEngine = new DocumentParser(m_specialCharactersContext);
-            documentParserEngine.Parse(documentString, new OutputNodeEnvelope(node));
+            try
+            {
+                documentParserEngine.Parse(documentString, new OutputNodeEnvelope(node));
+            }
+            finally
+            {
+                foreach (TraceListener traceListener in traceListeners)
+                {
+                    Trace.Listeners.Remove(traceListener);
+                    traceListener.Flush();
+                }
+            }
 
             return node;
         }
@@ -674,14 +697,66 @@ namespace QuavaTix
 
         public void AddLogger(StringBuilder stringBuilder)
         {
+            m_loggers.Add(stringBuilder);
         }
 
         public void ApplyBehaviorCustomization(object behaviorCustomization)
         {
+            FunctionConfiguration functionConfiguration = (FunctionConfiguration)behaviorCustomization;
+
+            m_configurationContext.PreOverridePathInterfaces.AddRange(functionConfiguration.PreOverridePathInterfaces);
+            m_configurationContext.PostOverridePathInterfaces.AddRange(functionConfiguration.PostOverridePathInterfaces);
+            m_configurationContext.WildcardOverridePathInterfaces.AddRange(functionConfiguration.WildcardOverridePathInterfaces);
+
+            m_configurationContext.ConditionalFunctionPathInterfaces.AddRange(functionConfiguration.ConditionalFunctionPathInterfaces);
+            foreach (FormattedOutputFunctionPathInterface outputFunctionPathInterface in functionConfiguration.FormattedOutputFunctionPathInterfaces)
+            {
+                m_configurationContext.OutputFunctionPathInterfaces.Add(new OutputFunctionSkeleton(outputFunctionPathInterface.Path, outputFunctionPathInterface.Invoke));
+            }
+            foreach (FormattedOutputsFunctionPathInterface outputsFunctionPathInterface in functionConfiguration.FormattedOutputsFunctionPathInterfaces)
+            {
+                m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(outputsFunctionPathInterface.Path, outputsFunctionPathInterface.Invoke));
+            }
+            m_configurationContext.ObserverFunctionPathInterfaces.AddRange(functionConfiguration.ObserverFunctionPathInterfaces);
+
+            m_configurationContext.LocalFormatterPathInterfaces.AddRange(functionConfiguration.LocalFormatterPathInterfaces);
+            m_configurationContext.GlobalFormatterInterfaces.AddRange(functionConfiguration.GlobalFormatterInterfaces);
+
+            m_configurationContext.SortPathInterfaces.AddRange(functionConfiguration.SortPathInterfaces);
+            m_configurationContext.SelfSortPathInterfaces.AddRange(functionConfiguration.SelfSortPathInterfaces);
+            m_configurationContext.ChildSortPathInterfaces.AddRange(functionConfiguration.ChildSortPathInterfaces);
+
+            m_configurationContext.Caching = functionConfiguration.Caching;
         }
 
         public void ApplyMarkUpCustomization(object markUpCustomization)
         {
+            SpecialCharactersInterface specialCharacters = markUpCustomization as SpecialCharactersInterface;
+            if (specialCharacters != null)
+            {
+                m_specialCharactersContext.Substitution = specialCharacters.Substitution;
+                m_specialCharactersContext.Escape = specialCharacters.Escape;
+                m_specialCharactersContext.If = specialCharacters.If;
+                m_specialCharactersContext.IfNot = specialCharacters.IfNot;
+                m_specialCharactersContext.Start = specialCharacters.Start;
+                m_specialCharactersContext.Child = specialCharacters.Child;
+                m_specialCharactersContext.End = specialCharacters.End;
+                m_specialCharactersContext.Transparent = specialCharacters.Transparent;
+                m_specialCharactersContext.Parent = specialCharacters.Parent;
+            }
+
+            PreprocessingSeparatorsInterface preprocessingSeparators = markUpCustomization as PreprocessingSeparatorsInterface;
+            if (preprocessingSeparators != null)
+            {
+                m_preprocessingSeparatorsContext.ImportStart = preprocessingSeparators.ImportStart;
+                m_preprocessingSeparatorsContext.ImportEnd = preprocessingSeparators.ImportEnd;
+                m_preprocessingSeparatorsContext.SetOutConstantStart = preprocessingSeparators.SetOutConstantStart;
+                m_preprocessingSeparatorsContext.SetConstantCenter = preprocessingSeparators.SetConstantCenter;
+                m_preprocessingSeparatorsContext.SetOutConstantEnd = preprocessingSeparators.SetOutConstantEnd;
+                m_preprocessingSeparatorsContext.OnOutFlagStart = preprocessingSeparators.OnOutFlagStart;
+                m_preprocessingSeparatorsContext.OutFlagCenter = preprocessingSeparators.OutFlagCenter;
+                m_preprocessingSeparatorsContext.OnOutFlagEnd = preprocessingSeparators.OnOutFlagEnd;
+            }
         }
 
         private void CheckCustomization()

@@ -21,7 +21,7 @@ namespace QuavaTix.Configuration
         /// <summary>
         /// Constructor of the SpecialCharactersConfiguration.
         /// </summary>
-        internal SpecialCharactersConfiguration()
+        public SpecialCharactersConfiguration()
         {
 
         }

@@ -17,7 +17,7 @@ namespace QuavaTix.Configuration
         private String m_getSetFlagEnd;
         private String m_getSetFlagCenter;
 
-        internal PreprocessingSeparatorsConfiguration()
+        public PreprocessingSeparatorsConfiguration()
         {
 
         }

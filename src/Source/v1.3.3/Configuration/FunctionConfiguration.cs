@@ -73,7 +73,7 @@ namespace QuavaTix.Configuration
         /// <summary>
         /// The basic constructor which creates a new instance of each List and sets the Caching boolean to true.
         /// </summary>
-        internal FunctionConfiguration()
+        public FunctionConfiguration()
         {
             m_preOverridePathInterfaces = new List<PreOverridePathInterface>();
             m_postOverridePathInterfaces = new List<PostOverridePathInterface>();
