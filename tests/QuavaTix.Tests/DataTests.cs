@@ -16,12 +16,16 @@ namespace QuavaTix.Tests
         }
     }
 
+    public class Lookups : Dictionary<string, string>
+    {
+    }
+
     public class DataTests
     {
         [Fact]
         public void ParametersOfEveryKindAreRead()
         {
-            string text = "[flag?F][text]|[Title]|[yes?Y][no?N][no!n]|[k:[.Name!none]]|[xs:[*]][ys:[*]][e:[*]]|[d:[.a][.z!-]]|[l:[.abc]]";
+            string text = "[flag?F][text]|[Title]|[yes?Y][no?N][no!n]|[k:[.Name!none]]|[xs:[*]][ys:[*]][e:[*]]|[d:[.a][.z!-]]|[l:[.abc]]|[s:[.a]][m:[.b]]";
             string result = TestTemplate.Render(text, t =>
             {
                 t.AddNamedParameter("flag");
@@ -35,9 +39,11 @@ namespace QuavaTix.Tests
                 t.AddNamedParameter("e", new List<int> { 5, 6 }.GetEnumerator());
                 t.AddNamedParameter("d", new Dictionary<string, string> { { "a", "A" } });
                 t.AddNamedParameter("l", new Lookup());
+                t.AddNamedParameter("s", new SortedDictionary<string, string> { { "a", "S" } });
+                t.AddNamedParameter("m", new Lookups { { "b", "M" } });
             });
 
-            Assert.Equal("Ftxt|T|Yn|none|123456|A-|ABC", result);
+            Assert.Equal("Ftxt|T|Yn|none|123456|A-|ABC|SM", result);
         }
 
         [Theory]

@@ -52,7 +52,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 					if (pos != gfseSt)
 						m_sections.Add(new ContentSection(template.Substring(pos, gfseSt - pos)));
 
-					int gfseEd = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, gfseSt + 1);
+					int gfseEd = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, gfseSt + preprocessingSeparators.GetSetFlagStartEnd.Length);
 					if (gfseEd == -1)
 						throw new OddNumberOfFlagGetSetSeperatorsException();
 
@@ -76,7 +76,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 					if (pos != gcseSt)
 						m_sections.Add(new ContentSection(template.Substring(pos, gcseSt - pos)));
 
-					int gcseEd = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, gcseSt + 1);
+					int gcseEd = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, gcseSt + preprocessingSeparators.GetSetConstantStartEnd.Length);
 					if (gcseEd == -1)
 						throw new OddNumberOfConstantGetSetSeperatorsException();
 

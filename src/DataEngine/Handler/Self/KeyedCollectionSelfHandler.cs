@@ -35,25 +35,15 @@ namespace Com.CylaTec.Api.DataEngine.Handler.Self
 
     private static Boolean IsDictionary(Type type)
     {
-      if (!type.IsGenericType)
+      foreach (Type interfaceType in type.GetInterfaces())
       {
-        return false;
+        if (interfaceType.IsGenericType && interfaceType.GetGenericTypeDefinition() == typeof(IDictionary<,>))
+        {
+          return true;
+        }
       }
 
-      Type[] typeArguments = type.GetGenericArguments();
-      if (typeArguments.Length != 2)
-      {
-        return false;
-      }
-
-      Type keyValueType = typeof(Dictionary<,>);
-      Type genericType = keyValueType.MakeGenericType(typeArguments);
-      if (!genericType.IsAssignableFrom(type))
-      {
-        return false;
-      }
-
-      return true;
+      return false;
     }
   }
 }

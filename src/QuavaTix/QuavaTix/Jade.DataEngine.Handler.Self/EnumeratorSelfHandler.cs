@@ -28,6 +28,10 @@ namespace Com.CylaTec.Jade.DataEngine.Handler.Self
 			{
 				throw new ResetNotImplementedException(e);
 			}
+			catch (NotSupportedException e)
+			{
+				throw new ResetNotImplementedException(e);
+			}
 			while (enumerator.MoveNext())
 			{
 				list.Add(enumerator.Current);

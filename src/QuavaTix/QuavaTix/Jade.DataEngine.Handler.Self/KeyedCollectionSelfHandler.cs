@@ -33,24 +33,14 @@ namespace Com.CylaTec.Jade.DataEngine.Handler.Self
 
 		private static Boolean IsDictionary(Type type)
 		{
-			if (!type.IsGenericType)
+			foreach (Type interfaceType in type.GetInterfaces())
 			{
-				return false;
+				if (interfaceType.IsGenericType && interfaceType.GetGenericTypeDefinition() == typeof(IDictionary<,>))
+				{
+					return true;
+				}
 			}
-
-			Type[] genericArguments = type.GetGenericArguments();
-			if (genericArguments.Length != 2)
-			{
-				return false;
-			}
-
-			Type sourceGenericInterfaceType = typeof(Dictionary<,>);
-			Type destGenericInterfaceType = sourceGenericInterfaceType.MakeGenericType(genericArguments);
-			if (!destGenericInterfaceType.IsAssignableFrom(type))
-			{
-				return false;
-			}
-			return true;
+			return false;
 		}
 	}
 }

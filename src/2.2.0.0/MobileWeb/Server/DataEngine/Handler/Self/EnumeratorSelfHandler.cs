@@ -23,6 +23,10 @@ namespace Com.CylaTec.Api.DataEngine.Handler.Self
             {
                 throw new Exceptions.ResetNotImplementedException(e);
             }
+            catch (NotSupportedException e)
+            {
+                throw new Exceptions.ResetNotImplementedException(e);
+            }
 
             while (enumerator.MoveNext())
             {
