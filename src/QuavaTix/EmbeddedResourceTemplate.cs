@@ -20,8 +20,8 @@ namespace QuavaTix
 
     protected override String LoadTemplate(String name)
     {
-      String resource = name.Replace("/", ".");
-      String path = String.Format("{0}.{1}.tem", m_nameSpace, resource);
+      String resource = name.Replace(Constant.TEMPLATE_SEPARATOR, Constant.RESOURCE_SEPARATOR);
+      String path = String.Format(Constant.FULL_NAME_JOIN, m_nameSpace, resource);
       using (Stream stream = m_assembly.GetManifestResourceStream(path))
       {
         if (stream == null)

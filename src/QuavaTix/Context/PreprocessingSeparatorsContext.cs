@@ -15,14 +15,14 @@ namespace QuavaTix.Context
 
         internal PreprocessingSeparatorsContext()
         {
-            m_importStart = "<+>";
-            m_importEnd = "</+>";
-            m_getSetConstantStart = "<=>";
-            m_getSetConstantEnd = "</=>";
-            m_getSetConstantCenter = "=";
-            m_getSetFlagStart = "<|>";
-            m_getSetFlagEnd = "</|>";
-            m_getSetFlagCenter = "|";
+            m_importStart = Constant.DEFAULT_PREPROCESSING_IMPORT_START_SEPERATOR;
+            m_importEnd = Constant.DEFAULT_PREPROCESSING_IMPORT_END_SEPERATOR;
+            m_getSetConstantStart = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_START_SEPERATOR;
+            m_getSetConstantEnd = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_END_SEPERATOR;
+            m_getSetConstantCenter = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_CENTER_SEPERATOR;
+            m_getSetFlagStart = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_START_SEPERATOR;
+            m_getSetFlagEnd = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_END_SEPERATOR;
+            m_getSetFlagCenter = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_CENTER_SEPERATOR;
         }
 
         public string ImportStart

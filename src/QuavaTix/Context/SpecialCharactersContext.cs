@@ -18,15 +18,15 @@ namespace QuavaTix.Context
 
     internal SpecialCharactersContext()
     {
-      m_substitution = ':';
-      m_escape = '$';
-      m_if = '?';
-      m_ifNot = '!';
-      m_start = '[';
-      m_child = '.';
-      m_end = ']';
-      m_transparent = '~';
-      m_parent = '*';
+      m_substitution = Constant.DEFAULT_SUBSTITUTION_SPECIAL_CHARACTER;
+      m_escape = Constant.DEFAULT_ESCAPE_SPECIAL_CHARACTER;
+      m_if = Constant.DEFAULT_IF_SPECIAL_CHARACTER;
+      m_ifNot = Constant.DEFAULT_IF_NOT_SPECIAL_CHARACTER;
+      m_start = Constant.DEFAULT_START_SPECIAL_CHARACTER;
+      m_child = Constant.DEFAULT_CHILD_SPECIAL_CHARACTER;
+      m_end = Constant.DEFAULT_END_SPECIAL_CHARACTER;
+      m_transparent = Constant.DEFAULT_TRANSPARENT_SPECIAL_CHARACTER;
+      m_parent = Constant.DEFAULT_PARENT_SPECIAL_CHARACTER;
     }
 
     public Char Substitution

@@ -78,7 +78,7 @@ namespace QuavaTix.Data
         {
             get
             {
-                return 0;
+                return Constant.DEFAULT_LENGTH;
             }
         }
 
@@ -87,7 +87,7 @@ namespace QuavaTix.Data
         {
             get
             {
-                return 0;
+                return Constant.DEFAULT_POSITION;
             }
         }
 

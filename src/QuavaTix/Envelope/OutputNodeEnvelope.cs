@@ -22,10 +22,10 @@ namespace QuavaTix.Envelope {
 
         void Log(string unparsedLines) {
             int level = FetchLevel();
-            string[] lines = unparsedLines.Split(new string[] { "\r\n" },
+            string[] lines = unparsedLines.Split(new string[] { Constant.STRING_CARRIAGE_RETURN_LINE_FEED },
                 StringSplitOptions.None);
             foreach(string line in lines) {
-                Trace.Write(new String(' ', level * 2));
+                Trace.Write(new String(Constant.CHAR_SPACE, level * 2));
                 Trace.WriteLine(line);
             }
         }
@@ -41,77 +41,77 @@ namespace QuavaTix.Envelope {
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddParentSubstitutionTag(int level) {
-            Log(String.Format("AddParentSubstitutionTag:{0}", level));
+            Log(String.Format(Constant.FORMAT_ADD_PARENT_SUBSTITUTION_TAG, level));
             return new OutputNodeEnvelope(m_node.AddParentSubstitutionTag(level));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddParentTransparentTag(int level) {
-            Log(String.Format("AddParentTransparentTag:{0}", level));
+            Log(String.Format(Constant.FORMAT_ADD_PARENT_TRANSPARENT_TAG, level));
             return new OutputNodeEnvelope(m_node.AddParentTransparentTag(level));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddParentIfTag(int level) {
-            Log(String.Format("AddParentIfTag:{0}", level));
+            Log(String.Format(Constant.FORMAT_ADD_PARENT_IF_TAG, level));
             return new OutputNodeEnvelope(m_node.AddParentIfTag(level));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddParentIfNotTag(int level) {
-            Log(String.Format("AddParentIfNotTag:{0}", level));
+            Log(String.Format(Constant.FORMAT_ADD_PARENT_IF_NOT_TAG, level));
             return new OutputNodeEnvelope(m_node.AddParentIfNotTag(level));
         }
 
         void P.OutputNodeInterface.AddParentOutputTag(int level) {
-            Log(String.Format("AddParentOutputTag:{0}", level));
+            Log(String.Format(Constant.FORMAT_ADD_PARENT_OUTPUT_TAG, level));
             m_node.AddParentOutputTag(level);
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddChildSubstitutionTag(string name) {
-            Log(String.Format("AddChildSubstitutionTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_CHILD_SUBSTITUTION_TAG, name));
             return new OutputNodeEnvelope(m_node.AddChildSubstitutionTag(name));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddChildTransparentTag(string name) {
-            Log(String.Format("AddChildTransparentTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_CHILD_TRANSPARENT_TAG, name));
             return new OutputNodeEnvelope(m_node.AddChildTransparentTag(name));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddChildIfTag(string name) {
-            Log(String.Format("AddChildIfTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_CHILD_IF_TAG, name));
             return new OutputNodeEnvelope(m_node.AddChildIfTag(name));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddChildIfNotTag(string name) {
-            Log(String.Format("AddChildIfNotTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_CHILD_IF_NOT_TAG, name));
             return new OutputNodeEnvelope(m_node.AddChildIfNotTag(name));
         }
 
         void P.OutputNodeInterface.AddChildOutputTag(string name) {
-            Log(String.Format("AddChildOutputTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_CHILD_OUTPUT_TAG, name));
             m_node.AddChildOutputTag(name);
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddRootSubstitutionTag(string name) {
-            Log(String.Format("AddRootSubstitutionTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_ROOT_SUBSTITUTION_TAG, name));
             return new OutputNodeEnvelope(m_node.AddRootSubstitutionTag(name));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddRootTransparentTag(string name) {
-            Log(String.Format("AddRootTransparentTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_ROOT_TRANSPARENT_TAG, name));
             return new OutputNodeEnvelope(m_node.AddRootTransparentTag(name));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddRootIfTag(string name) {
-            Log(String.Format("AddRootIfTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_ROOT_IF_TAG, name));
             return new OutputNodeEnvelope(m_node.AddRootIfTag(name));
         }
 
         P.OutputNodeInterface P.OutputNodeInterface.AddRootIfNotTag(string name) {
-            Log(String.Format("AddRootIfNotTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_ROOT_IF_NOT_TAG, name));
             return new OutputNodeEnvelope(m_node.AddRootIfNotTag(name));
         }
 
         void P.OutputNodeInterface.AddRootOutputTag(string name) {
-            Log(String.Format("AddRootOutputTag:{0}", name));
+            Log(String.Format(Constant.FORMAT_ADD_ROOT_OUTPUT_TAG, name));
             m_node.AddRootOutputTag(name);
         }
 

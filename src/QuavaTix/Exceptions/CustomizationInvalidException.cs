@@ -11,7 +11,7 @@ namespace QuavaTix.Exceptions
         {
             get
             {
-                return "The customization changes to the special characters and/or preprocessing instructions is not valid because two or more values are not unique";
+                return Constant.EXCEPTION_CUSTOMIZATION_INVALID;
             }
         }
     }

@@ -15,7 +15,7 @@ namespace QuavaTix.Exceptions
         {
             get
             {
-                return "The node is not a container node";
+                return Constant.EXCEPTION_NODE_DOES_NOT_HAVE_CONTAINER;
             }
         }
     }

@@ -12,7 +12,7 @@ namespace QuavaTix.Exceptions {
 
         public override string Message {
             get {
-                return "The node is not a content node";
+                return Constant.EXCEPTION_NODE_DOES_NOT_HAVE_CONTENT;
             }
         }
     }

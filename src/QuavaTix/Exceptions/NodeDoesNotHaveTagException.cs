@@ -11,7 +11,7 @@ namespace QuavaTix.Exceptions
         {
             get
             {
-                return "The node is not a tag node";
+                return Constant.EXCEPTION_NODE_DOES_NOT_HAVE_TAG;
             }
         }
     }

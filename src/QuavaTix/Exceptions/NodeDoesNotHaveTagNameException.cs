@@ -11,7 +11,7 @@ namespace QuavaTix.Exceptions
         {
             get
             {
-                return "The node does not have a name attribute";
+                return Constant.EXCEPTION_NODE_DOES_NOT_HAVE_TAG_NAME;
             }
         }
     }

@@ -11,7 +11,7 @@ namespace QuavaTix.Exceptions
         {
             get
             {
-                return "The path does not have a partial name property";
+                return Constant.EXCEPTION_PATH_DOES_NOT_HAVE_PARTIAL_NAME;
             }
         }
     }
@@ -25,7 +25,7 @@ namespace QuavaTix.Exceptions
         {
             get
             {
-                return "The path does not have a full names property";
+                return Constant.EXCEPTION_PATH_DOES_NOT_HAVE_FULL_NAMES;
             }
         }
     }

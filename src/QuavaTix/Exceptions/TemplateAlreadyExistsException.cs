@@ -16,7 +16,7 @@ namespace QuavaTix.Exceptions
         {
             get
             {
-                return String.Format("The template '{0}' already exists", m_name);
+                return String.Format(Constant.EXCEPTION_TEMPLATE_ALREADY_EXISTS, m_name);
             }
         }
     }

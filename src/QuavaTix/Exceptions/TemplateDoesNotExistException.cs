@@ -16,7 +16,7 @@ namespace QuavaTix.Exceptions
         {
             get
             {
-                return String.Format("The template '{0}' does not exist", m_name);
+                return String.Format(Constant.EXCEPTION_TEMPLATE_DOES_NOT_EXIST, m_name);
             }
         }
     }

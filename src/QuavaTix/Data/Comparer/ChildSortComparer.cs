@@ -65,20 +65,20 @@ namespace QuavaTix.Data.Comparer
             return m_successor.Compare(dataOne, dataTwo);
           }
 
-          return 0;
+          return Constant.COMPARE_EQUAL;
         }
         else if (oneOk && !twoOk)
         {
-          return -1;
+          return Constant.COMPARE_LEFT;
         }
         else if (!oneOk && twoOk)
         {
-          return 1;
+          return Constant.COMPARE_RIGHT;
         }
       }
 
       int comparableValue = m_childSortPathInterface.Compare(rawOne, rawTwo);
-      if (comparableValue != 0)
+      if (comparableValue != Constant.COMPARE_EQUAL)
       {
         return comparableValue;
       }
@@ -88,7 +88,7 @@ namespace QuavaTix.Data.Comparer
         return m_successor.Compare(dataOne, dataTwo);
       }
 
-      return 0;
+      return Constant.COMPARE_EQUAL;
     }
   }
 }

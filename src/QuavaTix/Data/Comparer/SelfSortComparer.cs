@@ -38,24 +38,24 @@ namespace QuavaTix.Data.Comparer
             if (!oneApplies && !twoApplies)
             {
                 if (m_successor != null) return m_successor.Compare(dataOne, dataTwo);
-                return 0;
+                return Constant.COMPARE_EQUAL;
             }
             else if (oneApplies && !twoApplies)
             {
-                return -1;
+                return Constant.COMPARE_LEFT;
             }
             else if (!oneApplies && twoApplies)
             {
-                return 1;
+                return Constant.COMPARE_RIGHT;
             }
 
             int selfResult = m_selfSortPathInterface.Compare(valueOne, valueTwo);
 
-            if (selfResult != 0) return selfResult;
+            if (selfResult != Constant.COMPARE_EQUAL) return selfResult;
 
             if (m_successor != null) return m_successor.Compare(dataOne, dataTwo);
 
-            return 0;
+            return Constant.COMPARE_EQUAL;
         }
     }
 }

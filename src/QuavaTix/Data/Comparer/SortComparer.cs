@@ -31,11 +31,11 @@ namespace QuavaTix.Data.Comparer
         {
             int result = m_sortPathInterface.Compare(new NodeExtender(dataOne), new NodeExtender(dataTwo));
 
-            if (result != 0) return result;
+            if (result != Constant.COMPARE_EQUAL) return result;
 
             if (m_successor != null) return m_successor.Compare(dataOne, dataTwo);
 
-            return 0;
+            return Constant.COMPARE_EQUAL;
         }
     }
 }

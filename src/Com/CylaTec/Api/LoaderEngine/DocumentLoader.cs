@@ -115,9 +115,9 @@ namespace Com.CylaTec.Api.LoaderEngine
 
                 List<string> flags = new List<string>();
 
-                int constantStartIndex = -1;
+                int constantStartIndex = Constant.NOT_FOUND;
 
-                int flagStartIndex = -1;
+                int flagStartIndex = Constant.NOT_FOUND;
 
                 StringBuilder stringBuilder = new StringBuilder();
 
@@ -173,7 +173,7 @@ namespace Com.CylaTec.Api.LoaderEngine
                     }
                     else if (sections[i] is ConstantEndSection)
                     {
-                        if (constantStartIndex == -1 || constantStartIndex < flagStartIndex)
+                        if (constantStartIndex == Constant.NOT_FOUND || constantStartIndex < flagStartIndex)
                             throw new ConstantStartSeparatorMissingException();
 
                         if (stringBuilder.Length == 0)
@@ -188,7 +188,7 @@ namespace Com.CylaTec.Api.LoaderEngine
 
                         string[] result = stringBuilder.ToString().Split(
                             new string[] {m_preprocessingSeparators.SetConstantCenter},
-                            2,
+                            Constant.SPLIT_COUNT,
                             StringSplitOptions.None);
 
                         if (result.Length == 1)
@@ -200,7 +200,7 @@ namespace Com.CylaTec.Api.LoaderEngine
                     }
                     else if (sections[i] is FlagEndSection)
                     {
-                        if (flagStartIndex == -1 || flagStartIndex < constantStartIndex)
+                        if (flagStartIndex == Constant.NOT_FOUND || flagStartIndex < constantStartIndex)
                             throw new FlagStartSeparatorMissingException();
 
                         if (stringBuilder.Length == 0)
@@ -215,7 +215,7 @@ namespace Com.CylaTec.Api.LoaderEngine
 
                         string[] result = stringBuilder.ToString().Split(
                             new string[] {m_preprocessingSeparators.OutFlagCenter},
-                            2,
+                            Constant.SPLIT_COUNT,
                             StringSplitOptions.None);
 
                         if (result.Length == 1)
@@ -234,10 +234,10 @@ namespace Com.CylaTec.Api.LoaderEngine
 
                     if (i == (sections.Count - 1))
                     {
-                        if (constantStartIndex != -1)
+                        if (constantStartIndex != Constant.NOT_FOUND)
                             throw new ConstantEndSeparatorMissingException();
 
-                        if (flagStartIndex != -1)
+                        if (flagStartIndex != Constant.NOT_FOUND)
                             throw new FlagEndSeparatorMissingException();
 
                         return stringBuilder.ToString();

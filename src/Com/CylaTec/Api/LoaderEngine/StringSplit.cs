@@ -37,7 +37,7 @@ namespace Com.CylaTec.Api.LoaderEngine
             {
                 int end = input.IndexOf(separator, start);
 
-                if (end == -1)
+                if (end == Constant.NOT_FOUND)
                     break;
 
                 if (start != end)

@@ -15,7 +15,7 @@ namespace Com.CylaTec.Api.DataEngine.Exceptions
     {
       get
       {
-        return String.Format("The 'ToString' method return the invalid response '{0}'", m_value);
+        return String.Format(Constant.EXCEPTION_OBJECT_TO_STRING_INVALID, m_value);
       }
     }
   }

@@ -13,7 +13,7 @@ namespace Com.CylaTec.Api.DataEngine.Exceptions
     {
       get
       {
-        return "The reset method on the ienumerator instance is not implemented. See the inner exception for more information.";
+        return Constant.EXCEPTION_RESET_NOT_IMPLEMENTED;
       }
     }
   }

@@ -10,7 +10,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Exceptions
         {
             get
             {
-                return "The template contains circular references";
+                return Constant.EXCEPTION_SECTION_CIRCULAR_REFERENCE;
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Exceptions
         {
             get
             {
-                return "The template is missing a constant end separator";
+                return Constant.EXCEPTION_CONSTANT_END_SEPARATOR_MISSING;
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Exceptions
         {
             get
             {
-                return "The template is missing a flag name";
+                return Constant.EXCEPTION_FLAG_NAME_MISSING;
             }
         }
     }

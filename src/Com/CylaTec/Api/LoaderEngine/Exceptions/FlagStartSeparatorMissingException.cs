@@ -10,7 +10,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Exceptions
         {
             get
             {
-                return "The template is missing a flag start separator";
+                return Constant.EXCEPTION_FLAG_START_SEPARATOR_MISSING;
             }
         }
     }

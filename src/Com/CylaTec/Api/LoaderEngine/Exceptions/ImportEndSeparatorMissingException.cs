@@ -10,7 +10,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Exceptions
         {
             get
             {
-                return "The template is missing an import end separator";
+                return Constant.EXCEPTION_IMPORT_END_SEPERATOR_MISSING;
             }
         }
     }

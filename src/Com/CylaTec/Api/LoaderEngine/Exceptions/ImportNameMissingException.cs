@@ -10,7 +10,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Exceptions
         {
             get
             {
-                return "The template is missing an import name";
+                return Constant.EXCEPTION_IMPORT_NAME_MISSING;
             }
         }
     }

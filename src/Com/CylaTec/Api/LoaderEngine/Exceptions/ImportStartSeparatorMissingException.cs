@@ -10,7 +10,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Exceptions
         {
             get
             {
-                return "The template is missing an import start separator";
+                return Constant.EXCEPTION_IMPORT_START_SEPERATOR_MISSING;
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Com.CylaTec.Api.ParserEngine.Exceptions
         {
             get
             {
-                return "The document is missing a start character";
+                return Constant.EXCEPTION_MISSING_START_CHARACTER;
             }
         }
     }

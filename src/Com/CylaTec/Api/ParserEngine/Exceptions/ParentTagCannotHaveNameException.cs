@@ -11,7 +11,7 @@ namespace Com.CylaTec.Api.ParserEngine.Exceptions
 		{
 			get
 			{
-				return "The parent tag cannot have a name";
+				return Constant.EXCEPTION_PARENT_TAG_CANNOT_HAVE_NAME;
 			}
 		}
 	}

@@ -11,7 +11,7 @@ namespace Com.CylaTec.Api.ParserEngine.Exceptions
         {
             get
             {
-                return "The tag name is not valid";
+                return Constant.EXCEPTION_TAG_NAME_INVALID;
             }
         }
     }

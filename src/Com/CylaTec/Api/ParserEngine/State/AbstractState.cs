@@ -29,20 +29,20 @@ namespace Com.CylaTec.Api.ParserEngine.State
         {
             m_outputNode = outputNode;
             m_documentParser = documentParser;
-            m_currentLine = 1;
-            m_currentColumn = 0;
+            m_currentLine = Constant.DEFAULT_LINE;
+            m_currentColumn = Constant.DEFAULT_COLUMN;
             m_debugBuffer = new Queue<char>();
         }
 
         internal void Parse(char value)
         {
-            if (m_debugBuffer.Count == 30)
+            if (m_debugBuffer.Count == Constant.DEBUG_BUFFER_MAX_COUNT)
                 m_debugBuffer.Dequeue();
 
-            if (value == '\n')
+            if (value == Constant.CHAR_LINE_FEED)
             {
                 m_currentLine += 1;
-                m_currentColumn = 0;
+                m_currentColumn = Constant.DEFAULT_COLUMN;
             }
             else
             {

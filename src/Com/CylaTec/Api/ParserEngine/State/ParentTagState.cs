@@ -8,7 +8,7 @@ namespace Com.CylaTec.Api.ParserEngine.State
 
         internal ParentTagState(AbstractState state) : base(state)
         {
-            m_level = 0;
+            m_level = Constant.DEFAULT_PARENT_LEVEL;
         }
 
         protected sealed override void ParseEscapeCharacter()

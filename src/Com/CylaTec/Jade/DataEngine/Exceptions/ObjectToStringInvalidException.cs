@@ -12,7 +12,7 @@ namespace Com.CylaTec.Jade.DataEngine.Exceptions
 
 		public override String Message
 		{
-			get { return String.Format("The 'ToString' method return the invalid response '{0}'", m_value); }
+			get { return String.Format(Constant.EXCEPTION_OBJECT_TO_STRING_INVALID, m_value); }
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace Com.CylaTec.Jade.DataEngine.Exceptions
 
 		public override String Message
 		{
-			get { return "The reset method on the ienumerator instance is not implemented. See the inner exception for more information."; }
+			get { return Constant.EXCEPTION_RESET_NOT_IMPLEMENTED; }
 		}
 	}
 }

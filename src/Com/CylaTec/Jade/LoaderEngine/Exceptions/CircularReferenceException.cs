@@ -7,7 +7,7 @@ namespace Com.CylaTec.Jade.LoaderEngine.Exceptions
 
 		public override String Message
 		{
-			get { return "The document has circular references"; }
+			get { return Constant.EXCEPTION_SECTION_CIRCULAR_REFERENCE; }
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace Com.CylaTec.Jade.LoaderEngine.Exceptions
 
 		public override String Message
 		{
-			get { return "The section contains an odd number of constant seperators"; }
+			get { return Constant.EXCEPTION_ODD_NUMBER_OF_GET_SET_CONSTANT_SEPERATORS; }
 		}
 	}
 }

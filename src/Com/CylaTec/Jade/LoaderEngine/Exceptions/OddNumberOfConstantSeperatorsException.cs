@@ -9,7 +9,7 @@ namespace Com.CylaTec.Jade.LoaderEngine.Exceptions
         {
             get
             {
-                return "The section contains an odd number of constant seperators";
+                return Constant.EXCEPTION_ODD_NUMBER_OF_GET_SET_CONSTANT_SEPERATORS;
             }
         }
     }

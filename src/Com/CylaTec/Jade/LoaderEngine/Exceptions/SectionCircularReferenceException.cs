@@ -9,7 +9,7 @@ namespace Com.CylaTec.Jade.LoaderEngine.Exceptions
         {
             get
             {
-                return "The document has circular references";
+                return Constant.EXCEPTION_SECTION_CIRCULAR_REFERENCE;
             }
         }
     }

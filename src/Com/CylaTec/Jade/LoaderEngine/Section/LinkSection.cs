@@ -46,8 +46,8 @@ namespace Com.CylaTec.Jade.LoaderEngine.Section
 			{
 				if (IsOdd(index))
 				{
-					String[] segment = segments[index].Split(new String[] { "=" }, 2, StringSplitOptions.None);
-					if (segment.Length == 2)
+					String[] segment = segments[index].Split(new String[] { Constant.CONSTANT_ASSIGNMENT }, Constant.MAX_SPLIT_COUNT, StringSplitOptions.None);
+					if (segment.Length == Constant.MAX_SPLIT_COUNT)
 					{
 						m_sections.Add(new ConstantSetSection(segment[0], segment[1]));
 					}
@@ -76,7 +76,7 @@ namespace Com.CylaTec.Jade.LoaderEngine.Section
 
 		private static Boolean IsOdd(int value)
 		{
-			return (value & 1) == 1;
+			return (value & Constant.MATH_ODD_FLAG) == Constant.MATH_ODD_RESULT;
 		}
 
 		internal override void WriteToContext(LoaderContext context)

@@ -7,7 +7,7 @@ namespace Com.CylaTec.Jade.ParserEngine.Exceptions
 
 		public override String Message
 		{
-			get { return "The document is missing an end character"; }
+			get { return Constant.EXCEPTION_MISSING_END_CHARACTER; }
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace Com.CylaTec.Jade.ParserEngine.Exceptions
 
         public override string Message
         {
-            get { return "The document is missing an escape character"; }
+            get { return Constant.EXCEPTION_MISSING_ESCAPE_CHARACTER; }
         }
 
     }

@@ -12,7 +12,7 @@ namespace Com.CylaTec.Jade.ParserEngine.Exceptions
         {
             get
             {
-                return "The parent tag cannot have a name";
+                return Constant.EXCEPTION_PARENT_TAG_CANNOT_HAVE_NAME;
             }
         }
     }

@@ -41,7 +41,7 @@ namespace Com.CylaTec.Jade.ParserEngine.Exceptions
         {
             get
             {
-                return string.Format("The char '{0}' at line {1} and column {2} after the string '{3}' caused a parsing exception", m_value, m_line, m_column, m_debugBuffer);
+                return string.Format(Constant.EXCEPTION_PARSE, m_value, m_line, m_column, m_debugBuffer);
             }
         }
     }

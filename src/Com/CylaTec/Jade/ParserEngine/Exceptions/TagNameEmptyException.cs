@@ -7,7 +7,7 @@ namespace Com.CylaTec.Jade.ParserEngine.Exceptions
 
 		public override String Message
 		{
-			get { return "The tag name is empty"; }
+			get { return Constant.EXCEPTION_TAG_NAME_EMPTY; }
 		}
 	}
 }

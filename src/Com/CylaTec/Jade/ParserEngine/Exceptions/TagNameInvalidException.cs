@@ -12,7 +12,7 @@ namespace Com.CylaTec.Jade.ParserEngine.Exceptions
         {
             get
             {
-                return "The tag name is not valid";
+                return Constant.EXCEPTION_TAG_NAME_INVALID;
             }
         }
     }

@@ -12,7 +12,7 @@ namespace Com.CylaTec.Jade.RenderEngine.Exceptions
         {
             get
             {
-                return "The node was unknown";
+                return Constant.EXCEPTION_NODE_UNKNOWN;
             }
         }
     }

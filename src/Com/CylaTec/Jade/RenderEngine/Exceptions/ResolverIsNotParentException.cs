@@ -12,7 +12,7 @@ namespace Com.CylaTec.Jade.RenderEngine.Exceptions
         {
             get
             {
-                return "The resolver is not a parent";
+                return Constant.EXCEPTION_RESOLVER_IS_NOT_PARENT;
             }
         }
     }

@@ -52,7 +52,7 @@ namespace Com.CylaTec.Api.DataEngine.Handler.Child
       MethodInfo[] methodInfos = type.GetMethods();
       foreach (MethodInfo methodInfo in methodInfos)
       {
-        if (methodInfo.Name == "ContainsKey")
+        if (methodInfo.Name == Constant.METHOD_CONTAINS_KEY)
         {
           ParameterInfo returnParameterInfo = methodInfo.ReturnParameter;
           ParameterInfo[] parameterInfos = methodInfo.GetParameters();

@@ -60,7 +60,7 @@ namespace Com.CylaTec.Jade.DataEngine.Handler.Child
 			MethodInfo[] methodInfos = type.GetMethods();
 			foreach (MethodInfo methodInfo in methodInfos)
 			{
-				if (methodInfo.Name != "ContainsKey")
+				if (methodInfo.Name != Constant.METHOD_CONTAINS_KEY)
 				{
 					continue;
 				}
