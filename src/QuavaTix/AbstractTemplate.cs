@@ -230,39 +230,39 @@ namespace QuavaTix
             m_configurationContext.OutputFunctionPathInterfaces.Add(new OutputFunctionSkeleton(new FullPath(fullNames), outputFunctionInterface.Invoke));
         }
 
-        public void AddOutputsFunction(OutputsFunctionPathInterface outputFunctionPathInterface)
+        public void AddOutputsFunction(OutputsFunctionPathInterface outputsFunctionPathInterface)
         {
-            m_configurationContext.OutputsFunctionPathInterfaces.Add(outputFunctionPathInterface);
+            m_configurationContext.OutputsFunctionPathInterfaces.Add(outputsFunctionPathInterface);
         }
 
-        public void AddOutputsFunction(AbstractPath path, OutputsFunctionDelegate outputFunctionDelegate)
+        public void AddOutputsFunction(AbstractPath path, OutputsFunctionDelegate outputsFunctionDelegate)
         {
-            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(path, outputFunctionDelegate));
+            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(path, outputsFunctionDelegate));
         }
 
-        public void AddOutputsFunction(AbstractPath path, OutputsFunctionInterface outputFunctionInterface)
+        public void AddOutputsFunction(AbstractPath path, OutputsFunctionInterface outputsFunctionInterface)
         {
-            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(path, outputFunctionInterface.Invoke));
+            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(path, outputsFunctionInterface.Invoke));
         }
 
-        public void AddOutputsFunction(string partialName, OutputsFunctionDelegate outputFunctionDelegate)
+        public void AddOutputsFunction(string partialName, OutputsFunctionDelegate outputsFunctionDelegate)
         {
-            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(new PartialPath(partialName), outputFunctionDelegate));
+            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(new PartialPath(partialName), outputsFunctionDelegate));
         }
 
-        public void AddOutputsFunction(string partialName, OutputsFunctionInterface outputFunctionInterface)
+        public void AddOutputsFunction(string partialName, OutputsFunctionInterface outputsFunctionInterface)
         {
-            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(new PartialPath(partialName), outputFunctionInterface.Invoke));
+            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(new PartialPath(partialName), outputsFunctionInterface.Invoke));
         }
 
-        public void AddOutputsFunction(string[] fullNames, OutputsFunctionDelegate outputFunctionDelegate)
+        public void AddOutputsFunction(string[] fullNames, OutputsFunctionDelegate outputsFunctionDelegate)
         {
-            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(new FullPath(fullNames), outputFunctionDelegate));
+            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(new FullPath(fullNames), outputsFunctionDelegate));
         }
 
-        public void AddOutputsFunction(string[] fullNames, OutputsFunctionInterface outputFunctionInterface)
+        public void AddOutputsFunction(string[] fullNames, OutputsFunctionInterface outputsFunctionInterface)
         {
-            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(new FullPath(fullNames), outputFunctionInterface.Invoke));
+            m_configurationContext.OutputsFunctionPathInterfaces.Add(new OutputsFunctionSkeleton(new FullPath(fullNames), outputsFunctionInterface.Invoke));
         }
 
         public void AddObserverFunction(ObserverFunctionPathInterface observerFunctionPathInterface)
@@ -317,32 +317,32 @@ namespace QuavaTix
 
         public void AddLocalFormatter(AbstractPath path, Type type, FormatterDelegate formatterDelegate)
         {
-            m_configurationContext.LocalFormatterPathInterfaces.Add(new NamedFormatterSkeleton(path, type, formatterDelegate));
+            m_configurationContext.LocalFormatterPathInterfaces.Add(new LocalFormatterSkeleton(path, type, formatterDelegate));
         }
 
         public void AddLocalFormatter(AbstractPath path, LocalFormatterInterface localFormatterInterface)
         {
-            m_configurationContext.LocalFormatterPathInterfaces.Add(new NamedFormatterSkeleton(path, localFormatterInterface.Type, localFormatterInterface.Invoke));
+            m_configurationContext.LocalFormatterPathInterfaces.Add(new LocalFormatterSkeleton(path, localFormatterInterface.Type, localFormatterInterface.Invoke));
         }
 
         public void AddLocalFormatter(string partialName, Type type, FormatterDelegate formatterDelegate)
         {
-            m_configurationContext.LocalFormatterPathInterfaces.Add(new NamedFormatterSkeleton(new PartialPath(partialName), type, formatterDelegate));
+            m_configurationContext.LocalFormatterPathInterfaces.Add(new LocalFormatterSkeleton(new PartialPath(partialName), type, formatterDelegate));
         }
 
         public void AddLocalFormatter(string partialName, LocalFormatterInterface localFormatterInterface)
         {
-            m_configurationContext.LocalFormatterPathInterfaces.Add(new NamedFormatterSkeleton(new PartialPath(partialName), localFormatterInterface.Type, localFormatterInterface.Invoke));
+            m_configurationContext.LocalFormatterPathInterfaces.Add(new LocalFormatterSkeleton(new PartialPath(partialName), localFormatterInterface.Type, localFormatterInterface.Invoke));
         }
 
         public void AddLocalFormatter(string[] fullNames, Type type, FormatterDelegate formatterDelegate)
         {
-            m_configurationContext.LocalFormatterPathInterfaces.Add(new NamedFormatterSkeleton(new FullPath(fullNames), type, formatterDelegate));
+            m_configurationContext.LocalFormatterPathInterfaces.Add(new LocalFormatterSkeleton(new FullPath(fullNames), type, formatterDelegate));
         }
 
         public void AddLocalFormatter(string[] fullNames, LocalFormatterInterface localFormatterInterface)
         {
-            m_configurationContext.LocalFormatterPathInterfaces.Add(new NamedFormatterSkeleton(new FullPath(fullNames), localFormatterInterface.Type, localFormatterInterface.Invoke));
+            m_configurationContext.LocalFormatterPathInterfaces.Add(new LocalFormatterSkeleton(new FullPath(fullNames), localFormatterInterface.Type, localFormatterInterface.Invoke));
         }
 
         public void AddSort(SortPathInterface sortPathInterface)
@@ -350,34 +350,34 @@ namespace QuavaTix
             m_configurationContext.SortPathInterfaces.Add(sortPathInterface);
         }
 
-        public void AddSort(AbstractPath path, SortDelegate selfSortDelegate)
+        public void AddSort(AbstractPath path, SortDelegate sortDelegate)
         {
-            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(path, selfSortDelegate));
+            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(path, sortDelegate));
         }
 
-        public void AddSort(AbstractPath path, SortInterface selfSortInterface)
+        public void AddSort(AbstractPath path, SortInterface sortInterface)
         {
-            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(path, selfSortInterface.Compare));
+            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(path, sortInterface.Compare));
         }
 
-        public void AddSort(string partialName, SortDelegate selfSortDelegate)
+        public void AddSort(string partialName, SortDelegate sortDelegate)
         {
-            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(new PartialPath(partialName), selfSortDelegate));
+            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(new PartialPath(partialName), sortDelegate));
         }
 
-        public void AddSort(string partialName, SortInterface selfSortInterface)
+        public void AddSort(string partialName, SortInterface sortInterface)
         {
-            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(new PartialPath(partialName), selfSortInterface.Compare));
+            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(new PartialPath(partialName), sortInterface.Compare));
         }
 
-        public void AddSort(string[] fullNames, SortDelegate selfSortDelegate)
+        public void AddSort(string[] fullNames, SortDelegate sortDelegate)
         {
-            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(new FullPath(fullNames), selfSortDelegate));
+            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(new FullPath(fullNames), sortDelegate));
         }
 
-        public void AddSort(string[] fullNames, SortInterface selfSortInterface)
+        public void AddSort(string[] fullNames, SortInterface sortInterface)
         {
-            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(new FullPath(fullNames), selfSortInterface.Compare));
+            m_configurationContext.SortPathInterfaces.Add(new SortSkeleton(new FullPath(fullNames), sortInterface.Compare));
         }
 
         public void AddSelfSort(SelfSortPathInterface selfSortPathInterface)

@@ -46,7 +46,7 @@ namespace QuavaTix.Configuration
         /// </summary>
         private List<ObserverFunctionPathInterface> m_observerFunctionPathInterfaces;
         /// <summary>
-        /// The hierarchy NamedFormatterDelegate path List.
+        /// The hierarchy LocalFormatterDelegate path List.
         /// </summary>
         private List<LocalFormatterPathInterface> m_localFormatterPathInterfaces;
         /// <summary>
@@ -176,7 +176,7 @@ namespace QuavaTix.Configuration
             }
         }
         /// <summary>
-        /// The hierarchy NamedFormatterDelegate path List.
+        /// The hierarchy LocalFormatterDelegate path List.
         /// </summary>
         internal List<LocalFormatterPathInterface> LocalFormatterPathInterfaces
         {
@@ -592,68 +592,68 @@ namespace QuavaTix.Configuration
         /// <summary>
         /// Configures the existing OutputsFunctionDelegate path with an internal OutputsFunctionPathInterface.
         /// </summary>
-        /// <param name="outputFunctionPathInterface">The internal OutputsFunctionPathInterface to use.</param>
-        public void AddFormattedOutputsFunction(FormattedOutputsFunctionPathInterface outputFunctionPathInterface)
+        /// <param name="outputsFunctionPathInterface">The internal OutputsFunctionPathInterface to use.</param>
+        public void AddFormattedOutputsFunction(FormattedOutputsFunctionPathInterface outputsFunctionPathInterface)
         {
-            m_outputsFunctionPathInterfaces.Add(outputFunctionPathInterface);
+            m_outputsFunctionPathInterfaces.Add(outputsFunctionPathInterface);
         }
 
         /// <summary>
         /// Configures the existing OutputsFunctionDelegate path with an internal AbstractPath.
         /// </summary>
         /// <param name="path">The internal AbstractPath to use.</param>
-        /// <param name="outputFunctionDelegate">The Method for the Formatted Outputs discovered when walking the hierarchy.
+        /// <param name="outputsFunctionDelegate">The Method for the Formatted Outputs discovered when walking the hierarchy.
         /// The builder item is essentially a simple StringBuilder object and should be used to assign async or shared memory formatting or rendering operations.
         /// </param>
-        public void AddFormattedOutputsFunction(AbstractPath path, FormattedOutputsFunctionDelegate outputFunctionDelegate)
+        public void AddFormattedOutputsFunction(AbstractPath path, FormattedOutputsFunctionDelegate outputsFunctionDelegate)
         {
-            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(path, outputFunctionDelegate));
+            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(path, outputsFunctionDelegate));
         }
         /// <summary>
         /// Configures the existing OutputsFunctionDelegate path with an internal AbstractPath.
         /// </summary>
         /// <param name="path">The internal AbstractPath to use.</param>
-        public void AddFormattedOutputsFunction(AbstractPath path, FormattedOutputsFunctionInterface outputFunctionInterface)
+        public void AddFormattedOutputsFunction(AbstractPath path, FormattedOutputsFunctionInterface outputsFunctionInterface)
         {
-            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(path, outputFunctionInterface.Invoke));
+            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(path, outputsFunctionInterface.Invoke));
         }
         /// <summary>
         /// Configures the existing OutputsFunctionDelegate path with a new PartialPath.
         /// </summary>
         /// <param name="partialName">The PartialPath to use.</param>
-        /// <param name="outputFunctionDelegate">The Method for the Formatted Outputs discovered when walking the hierarchy.
+        /// <param name="outputsFunctionDelegate">The Method for the Formatted Outputs discovered when walking the hierarchy.
         /// The builder item is essentially a simple StringBuilder object and should be used to assign async or shared memory formatting or rendering operations.
         /// </param>
-        public void AddFormattedOutputsFunction(String partialName, FormattedOutputsFunctionDelegate outputFunctionDelegate)
+        public void AddFormattedOutputsFunction(String partialName, FormattedOutputsFunctionDelegate outputsFunctionDelegate)
         {
-            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(new PartialPath(partialName), outputFunctionDelegate));
+            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(new PartialPath(partialName), outputsFunctionDelegate));
         }
         /// <summary>
         /// Configures the existing OutputsFunctionDelegate path with a new PartialPath.
         /// </summary>
         /// <param name="partialName">The PartialPath to use.</param>
-        public void AddFormattedOutputsFunction(String partialName, FormattedOutputsFunctionInterface outputFunctionInterface)
+        public void AddFormattedOutputsFunction(String partialName, FormattedOutputsFunctionInterface outputsFunctionInterface)
         {
-            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(new PartialPath(partialName), outputFunctionInterface.Invoke));
+            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(new PartialPath(partialName), outputsFunctionInterface.Invoke));
         }
         /// <summary>
         /// Configures the existing OutputsFunctionDelegate path with a new FullPath.
         /// </summary>
         /// <param name="fullNames">The fullNames to use.</param>
-        /// <param name="outputFunctionDelegate">The Method for the Formatted Outputs discovered when walking the hierarchy.
+        /// <param name="outputsFunctionDelegate">The Method for the Formatted Outputs discovered when walking the hierarchy.
         /// The builder item is essentially a simple StringBuilder object and should be used to assign async or shared memory formatting or rendering operations.
         /// </param>
-        public void AddFormattedOutputsFunction(String[] fullNames, FormattedOutputsFunctionDelegate outputFunctionDelegate)
+        public void AddFormattedOutputsFunction(String[] fullNames, FormattedOutputsFunctionDelegate outputsFunctionDelegate)
         {
-            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(new FullPath(fullNames), outputFunctionDelegate));
+            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(new FullPath(fullNames), outputsFunctionDelegate));
         }
         /// <summary>
         /// Configures the existing OutputsFunctionDelegate path with a new FullPath.
         /// </summary>
         /// <param name="fullNames">The fullNames to use.</param>
-        public void AddFormattedOutputsFunction(String[] fullNames, FormattedOutputsFunctionInterface outputFunctionInterface)
+        public void AddFormattedOutputsFunction(String[] fullNames, FormattedOutputsFunctionInterface outputsFunctionInterface)
         {
-            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(new FullPath(fullNames), outputFunctionInterface.Invoke));
+            m_outputsFunctionPathInterfaces.Add(new FormattedOutputsFunctionSkeleton(new FullPath(fullNames), outputsFunctionInterface.Invoke));
         }
         #endregion
 
@@ -748,7 +748,7 @@ namespace QuavaTix.Configuration
             m_globalFormatterInterfaces.Add(new GlobalFormatterSkeleton(type, formatterDelegate));
         }
         /// <summary>
-        /// Configures the existing NamedFormatterDelegate path with an internal LocalFormatterPathInterface.
+        /// Configures the existing LocalFormatterDelegate path with an internal LocalFormatterPathInterface.
         /// </summary>
         /// <param name="localFormatterPathInterface">The internal LocalFormatterPathInterface to use.</param>
         public void AddLocalFormatter(LocalFormatterPathInterface localFormatterPathInterface)
@@ -756,7 +756,7 @@ namespace QuavaTix.Configuration
             m_localFormatterPathInterfaces.Add(localFormatterPathInterface);
         }
         /// <summary>
-        /// Configures the existing NamedFormatterDelegate path with an internal AbstractPath.
+        /// Configures the existing LocalFormatterDelegate path with an internal AbstractPath.
         /// </summary>
         /// <param name="path">The internal AbstractPath to use.</param>
         /// <param name="type">The Type that will be passed to the Formatter Delegate</param>
@@ -766,18 +766,18 @@ namespace QuavaTix.Configuration
         /// </param>
         public void AddLocalFormatter(AbstractPath path, Type type, FormatterDelegate formatterDelegate)
         {
-            m_localFormatterPathInterfaces.Add(new NamedFormatterSkeleton(path, type, formatterDelegate));
+            m_localFormatterPathInterfaces.Add(new LocalFormatterSkeleton(path, type, formatterDelegate));
         }
         /// <summary>
-        /// Configures the existing NamedFormatterDelegate path with an internal AbstractPath.
+        /// Configures the existing LocalFormatterDelegate path with an internal AbstractPath.
         /// </summary>
         /// <param name="path">The internal AbstractPath to use.</param>
         public void AddLocalFormatter(AbstractPath path, LocalFormatterInterface localFormatterInterface)
         {
-            m_localFormatterPathInterfaces.Add(new NamedFormatterSkeleton(path, localFormatterInterface.Type, localFormatterInterface.Invoke));
+            m_localFormatterPathInterfaces.Add(new LocalFormatterSkeleton(path, localFormatterInterface.Type, localFormatterInterface.Invoke));
         }
         /// <summary>
-        /// Configures the existing NamedFormatterDelegate path with a new PartialPath.
+        /// Configures the existing LocalFormatterDelegate path with a new PartialPath.
         /// </summary>
         /// <param name="partialName">The PartialPath to use.</param>
         /// <param name="type">The Type that will be passed to the Formatter Delegate</param>
@@ -787,18 +787,18 @@ namespace QuavaTix.Configuration
         /// </param>
         public void AddLocalFormatter(String partialName, Type type, FormatterDelegate formatterDelegate)
         {
-            m_localFormatterPathInterfaces.Add(new NamedFormatterSkeleton(new PartialPath(partialName), type, formatterDelegate));
+            m_localFormatterPathInterfaces.Add(new LocalFormatterSkeleton(new PartialPath(partialName), type, formatterDelegate));
         }
         /// <summary>
-        /// Configures the existing NamedFormatterDelegate path with a new PartialPath.
+        /// Configures the existing LocalFormatterDelegate path with a new PartialPath.
         /// </summary>
         /// <param name="partialName">The PartialPath to use.</param>
         public void AddLocalFormatter(String partialName, LocalFormatterInterface localFormatterInterface)
         {
-            m_localFormatterPathInterfaces.Add(new NamedFormatterSkeleton(new PartialPath(partialName), localFormatterInterface.Type, localFormatterInterface.Invoke));
+            m_localFormatterPathInterfaces.Add(new LocalFormatterSkeleton(new PartialPath(partialName), localFormatterInterface.Type, localFormatterInterface.Invoke));
         }
         /// <summary>
-        /// Configures the existing NamedFormatterDelegate path with a new FullPath.
+        /// Configures the existing LocalFormatterDelegate path with a new FullPath.
         /// </summary>
         /// <param name="fullNames">The fullNames to use.</param>
         /// <param name="type">The Type that will be passed to the Formatter Delegate</param>
@@ -808,15 +808,15 @@ namespace QuavaTix.Configuration
         /// </param>
         public void AddLocalFormatter(String[] fullNames, Type type, FormatterDelegate formatterDelegate)
         {
-            m_localFormatterPathInterfaces.Add(new NamedFormatterSkeleton(new FullPath(fullNames), type, formatterDelegate));
+            m_localFormatterPathInterfaces.Add(new LocalFormatterSkeleton(new FullPath(fullNames), type, formatterDelegate));
         }
         /// <summary>
-        /// Configures the existing NamedFormatterDelegate path with a new FullPath.
+        /// Configures the existing LocalFormatterDelegate path with a new FullPath.
         /// </summary>
         /// <param name="fullNames">The fullNames to use.</param>
         public void AddLocalFormatter(String[] fullNames, LocalFormatterInterface localFormatterInterface)
         {
-            m_localFormatterPathInterfaces.Add(new NamedFormatterSkeleton(new FullPath(fullNames), localFormatterInterface.Type, localFormatterInterface.Invoke));
+            m_localFormatterPathInterfaces.Add(new LocalFormatterSkeleton(new FullPath(fullNames), localFormatterInterface.Type, localFormatterInterface.Invoke));
         }
         #endregion
 
@@ -834,61 +834,61 @@ namespace QuavaTix.Configuration
         /// Configures the existing SortDelegate path with an internal AbstractPath.
         /// </summary>
         /// <param name="path">The internal AbstractPath to use.</param>
-        /// <param name="selfSortDelegate">The Method for Sorting the children, remember that the first value is reserved for the parent Output instance. 
+        /// <param name="sortDelegate">The Method for Sorting the children, remember that the first value is reserved for the parent Output instance. 
         /// The builder item is essentially a simple StringBuilder object and should be used to assign async or shared memory formatting or rendering operations.
         /// </param>
-        public void AddSort(AbstractPath path, SortDelegate selfSortDelegate)
+        public void AddSort(AbstractPath path, SortDelegate sortDelegate)
         {
-            m_sortPathInterfaces.Add(new SortSkeleton(path, selfSortDelegate));
+            m_sortPathInterfaces.Add(new SortSkeleton(path, sortDelegate));
         }
 
         /// <summary>
         /// Configures the existing SortDelegate path with an internal AbstractPath.
         /// </summary>
         /// <param name="path">The internal AbstractPath to use.</param>
-        public void AddSort(AbstractPath path, SortInterface selfSortInterface)
+        public void AddSort(AbstractPath path, SortInterface sortInterface)
         {
-            m_sortPathInterfaces.Add(new SortSkeleton(path, selfSortInterface.Compare));
+            m_sortPathInterfaces.Add(new SortSkeleton(path, sortInterface.Compare));
         }
         /// <summary>
         /// Configures the existing SortDelegate path with a new PartialPath.
         /// </summary>
         /// <param name="partialName">The PartialPath to use.</param>
-        /// <param name="selfSortDelegate">The Method for Sorting the children, remember that the first value is reserved for the parent Output instance. 
+        /// <param name="sortDelegate">The Method for Sorting the children, remember that the first value is reserved for the parent Output instance. 
         /// The builder item is essentially a simple StringBuilder object and should be used to assign async or shared memory formatting or rendering operations.
         /// </param>
-        public void AddSort(String partialName, SortDelegate selfSortDelegate)
+        public void AddSort(String partialName, SortDelegate sortDelegate)
         {
-            m_sortPathInterfaces.Add(new SortSkeleton(new PartialPath(partialName), selfSortDelegate));
+            m_sortPathInterfaces.Add(new SortSkeleton(new PartialPath(partialName), sortDelegate));
         }
         /// <summary>
         /// Configures the existing SortDelegate path with a new PartialPath.
         /// </summary>
         /// <param name="partialName">The PartialPath to use.</param>
-        /// <param name="selfSortInterface">The SelfSortInterface method implmentation</param>
-        public void AddSort(String partialName, SortInterface selfSortInterface)
+        /// <param name="sortInterface">The SortInterface method implmentation</param>
+        public void AddSort(String partialName, SortInterface sortInterface)
         {
-            m_sortPathInterfaces.Add(new SortSkeleton(new PartialPath(partialName), selfSortInterface.Compare));
+            m_sortPathInterfaces.Add(new SortSkeleton(new PartialPath(partialName), sortInterface.Compare));
         }
         /// <summary>
         /// Configures the existing SortDelegate path with a new FullPath.
         /// </summary>
         /// <param name="fullNames">The fullNames to use.</param>
-        /// <param name="selfSortDelegate">The Method for Sorting the children, remember that the first value is reserved for the parent Output instance. 
+        /// <param name="sortDelegate">The Method for Sorting the children, remember that the first value is reserved for the parent Output instance. 
         /// The builder item is essentially a simple StringBuilder object and should be used to assign async or shared memory formatting or rendering operations.
         /// </param>
-        public void AddSort(String[] fullNames, SortDelegate selfSortDelegate)
+        public void AddSort(String[] fullNames, SortDelegate sortDelegate)
         {
-            m_sortPathInterfaces.Add(new SortSkeleton(new FullPath(fullNames), selfSortDelegate));
+            m_sortPathInterfaces.Add(new SortSkeleton(new FullPath(fullNames), sortDelegate));
         }
         /// <summary>
         /// Configures the existing SortDelegate path with a new FullPath.
         /// </summary>
         /// <param name="fullNames">The fullNames to use.</param>
-        /// <param name="selfSortInterface">The SelfSortInterface method implmentation</param>
-        public void AddSort(String[] fullNames, SortInterface selfSortInterface)
+        /// <param name="sortInterface">The SortInterface method implmentation</param>
+        public void AddSort(String[] fullNames, SortInterface sortInterface)
         {
-            m_sortPathInterfaces.Add(new SortSkeleton(new FullPath(fullNames), selfSortInterface.Compare));
+            m_sortPathInterfaces.Add(new SortSkeleton(new FullPath(fullNames), sortInterface.Compare));
         }
 
 

@@ -10,12 +10,12 @@ namespace QuavaTix.Configuration
     {
         private String m_importStart;
         private String m_importEnd;
-        private String m_getSetConstantStart;
-        private String m_getSetConstantEnd;
-        private String m_getSetConstantCenter;
-        private String m_getSetFlagStart;
-        private String m_getSetFlagEnd;
-        private String m_getSetFlagCenter;
+        private String m_setOutConstantStart;
+        private String m_setOutConstantEnd;
+        private String m_setConstantCenter;
+        private String m_onOutFlagStart;
+        private String m_onOutFlagEnd;
+        private String m_outFlagCenter;
 
         public PreprocessingSeparatorsConfiguration()
         {
@@ -52,11 +52,11 @@ namespace QuavaTix.Configuration
         {
             get
             {
-                return m_getSetConstantStart;
+                return m_setOutConstantStart;
             }
             set
             {
-                m_getSetConstantStart = value;
+                m_setOutConstantStart = value;
             }
         }
 
@@ -64,11 +64,11 @@ namespace QuavaTix.Configuration
         {
             get
             {
-                return m_getSetConstantEnd;
+                return m_setOutConstantEnd;
             }
             set
             {
-                m_getSetConstantEnd = value;
+                m_setOutConstantEnd = value;
             }
         }
 
@@ -76,11 +76,11 @@ namespace QuavaTix.Configuration
         {
             get
             {
-                return m_getSetConstantCenter;
+                return m_setConstantCenter;
             }
             set
             {
-                m_getSetConstantCenter = value;
+                m_setConstantCenter = value;
             }
         }
 
@@ -88,11 +88,11 @@ namespace QuavaTix.Configuration
         {
             get
             {
-                return m_getSetFlagStart;
+                return m_onOutFlagStart;
             }
             set
             {
-                m_getSetFlagStart = value;
+                m_onOutFlagStart = value;
             }
         }
 
@@ -100,11 +100,11 @@ namespace QuavaTix.Configuration
         {
             get
             {
-                return m_getSetFlagEnd;
+                return m_onOutFlagEnd;
             }
             set
             {
-                m_getSetFlagEnd = value;
+                m_onOutFlagEnd = value;
             }
         }
 
@@ -112,11 +112,11 @@ namespace QuavaTix.Configuration
         {
             get
             {
-                return m_getSetFlagCenter;
+                return m_outFlagCenter;
             }
             set
             {
-                m_getSetFlagCenter = value;
+                m_outFlagCenter = value;
             }
         }
 

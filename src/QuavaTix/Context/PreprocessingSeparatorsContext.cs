@@ -6,23 +6,23 @@ namespace QuavaTix.Context
     {
         private string m_importStart;
         private string m_importEnd;
-        private string m_getSetConstantStart;
-        private string m_getSetConstantEnd;
-        private string m_getSetConstantCenter;
-        private string m_getSetFlagStart;
-        private string m_getSetFlagEnd;
-        private string m_getSetFlagCenter;
+        private string m_setOutConstantStart;
+        private string m_setOutConstantEnd;
+        private string m_setConstantCenter;
+        private string m_onOutFlagStart;
+        private string m_onOutFlagEnd;
+        private string m_outFlagCenter;
 
         internal PreprocessingSeparatorsContext()
         {
             m_importStart = Constant.DEFAULT_PREPROCESSING_IMPORT_START_SEPERATOR;
             m_importEnd = Constant.DEFAULT_PREPROCESSING_IMPORT_END_SEPERATOR;
-            m_getSetConstantStart = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_START_SEPERATOR;
-            m_getSetConstantEnd = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_END_SEPERATOR;
-            m_getSetConstantCenter = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_CENTER_SEPERATOR;
-            m_getSetFlagStart = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_START_SEPERATOR;
-            m_getSetFlagEnd = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_END_SEPERATOR;
-            m_getSetFlagCenter = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_CENTER_SEPERATOR;
+            m_setOutConstantStart = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_START_SEPERATOR;
+            m_setOutConstantEnd = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_END_SEPERATOR;
+            m_setConstantCenter = Constant.DEFAULT_PREPROCESSING_GET_SET_CONSTANT_CENTER_SEPERATOR;
+            m_onOutFlagStart = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_START_SEPERATOR;
+            m_onOutFlagEnd = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_END_SEPERATOR;
+            m_outFlagCenter = Constant.DEFAULT_PREPROCESSING_GET_SET_FLAG_CENTER_SEPERATOR;
         }
 
         public string ImportStart
@@ -53,11 +53,11 @@ namespace QuavaTix.Context
         {
             get
             {
-                return m_getSetConstantStart;
+                return m_setOutConstantStart;
             }
             set
             {
-                m_getSetConstantStart = value;
+                m_setOutConstantStart = value;
             }
         }
 
@@ -65,11 +65,11 @@ namespace QuavaTix.Context
         {
             get
             {
-                return m_getSetConstantEnd;
+                return m_setOutConstantEnd;
             }
             set
             {
-                m_getSetConstantEnd = value;
+                m_setOutConstantEnd = value;
             }
         }
 
@@ -77,11 +77,11 @@ namespace QuavaTix.Context
         {
             get
             {
-                return m_getSetConstantCenter;
+                return m_setConstantCenter;
             }
             set
             {
-                m_getSetConstantCenter = value;
+                m_setConstantCenter = value;
             }
         }
 
@@ -89,11 +89,11 @@ namespace QuavaTix.Context
         {
             get
             {
-                return m_getSetFlagStart;
+                return m_onOutFlagStart;
             }
             set
             {
-                m_getSetFlagStart = value;
+                m_onOutFlagStart = value;
             }
         }
 
@@ -101,11 +101,11 @@ namespace QuavaTix.Context
         {
             get
             {
-                return m_getSetFlagEnd;
+                return m_onOutFlagEnd;
             }
             set
             {
-                m_getSetFlagEnd = value;
+                m_onOutFlagEnd = value;
             }
         }
 
@@ -113,11 +113,11 @@ namespace QuavaTix.Context
         {
             get
             {
-                return m_getSetFlagCenter;
+                return m_outFlagCenter;
             }
             set
             {
-                m_getSetFlagCenter = value;
+                m_outFlagCenter = value;
             }
         }
     }

@@ -30,10 +30,10 @@ namespace QuavaTix.Extender
         public NodeExtender[] FetchChildNodes(string name)
         {
             IEnumerator<QuavaTix.Data.AbstractData> enumerator = m_data.FetchChildData(name);
-            List<NodeExtender> al = new List<NodeExtender>();
+            List<NodeExtender> nodeExtenders = new List<NodeExtender>();
             while (enumerator.MoveNext())
-                al.Add(new NodeExtender(enumerator.Current));
-            return al.ToArray();
+                nodeExtenders.Add(new NodeExtender(enumerator.Current));
+            return nodeExtenders.ToArray();
         }
 
         public int FetchChildLength(string name)
@@ -48,10 +48,10 @@ namespace QuavaTix.Extender
         public NodeExtender[] FetchRootNodes(string name)
         {
             IEnumerator<QuavaTix.Data.AbstractData> enumerator = m_data.FetchRootData(name);
-            List<NodeExtender> al = new List<NodeExtender>();
+            List<NodeExtender> nodeExtenders = new List<NodeExtender>();
             while (enumerator.MoveNext())
-                al.Add(new NodeExtender(enumerator.Current));
-            return al.ToArray();
+                nodeExtenders.Add(new NodeExtender(enumerator.Current));
+            return nodeExtenders.ToArray();
         }
 
         public int FetchRootLength(string name)

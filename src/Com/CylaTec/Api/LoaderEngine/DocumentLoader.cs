@@ -137,14 +137,14 @@ namespace Com.CylaTec.Api.LoaderEngine
                     }
                     else if (sections[i] is ConstantOutSection)
                     {
-                        ConstantOutSection constantGetSection = (ConstantOutSection)sections[i];
+                        ConstantOutSection constantOutSection = (ConstantOutSection)sections[i];
 
                         sections.RemoveAt(i);
 
-                        if (!constants.ContainsKey(constantGetSection.Name))
+                        if (!constants.ContainsKey(constantOutSection.Name))
                             break;
 
-                        sections.Insert(i, new ContentSection(constants[constantGetSection.Name]));
+                        sections.Insert(i, new ContentSection(constants[constantOutSection.Name]));
 
                         break;
                     }
@@ -179,7 +179,7 @@ namespace Com.CylaTec.Api.LoaderEngine
                         if (stringBuilder.Length == 0)
                             throw new ConstantNameMissingException();
 
-                        int end = ShiftConstantGetsAndFlagOns(
+                        int end = ShiftConstantSetsAndFlagOns(
                             sections,
                             constantStartIndex,
                             i);
@@ -206,7 +206,7 @@ namespace Com.CylaTec.Api.LoaderEngine
                         if (stringBuilder.Length == 0)
                             throw new FlagNameMissingException();
 
-                        int end = ShiftConstantGetsAndFlagOns(
+                        int end = ShiftConstantSetsAndFlagOns(
                             sections,
                             flagStartIndex,
                             i);
@@ -246,16 +246,16 @@ namespace Com.CylaTec.Api.LoaderEngine
             }
         }
 
-        private static int ShiftConstantGetsAndFlagOns(List<AbstractSection> sections, int startIndex, int endIndex)
+        private static int ShiftConstantSetsAndFlagOns(List<AbstractSection> sections, int startIndex, int endIndex)
         {
             int j = 0;
             for (int i = startIndex; i <= (endIndex - j); i++)
             {
                 if (sections[i] is FlagOnSection || sections[i] is ConstantSetSection)
                 {
-                    AbstractSection temp = sections[i];
+                    AbstractSection section = sections[i];
                     sections.RemoveAt(i);
-                    sections.Insert((endIndex - j), temp);
+                    sections.Insert((endIndex - j), section);
                     j++;
                     i--;
                 }

@@ -73,7 +73,7 @@ namespace Com.CylaTec.Jade.DataEngine
 			return m_indexerKeyMethods[type];
 		}
 
-		internal PropertyInfo FetchIndexer(Type type, String p)
+		internal PropertyInfo FetchIndexer(Type type, String name)
 		{
 			return m_indexers[type];
 		}

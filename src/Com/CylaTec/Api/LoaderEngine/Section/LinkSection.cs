@@ -49,22 +49,22 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 
             string template = templateLoaderDelegate(name);
 
-            string[] split_link = template.ToString().Split(new string[] { preprocessingSeparators.Import }, System.StringSplitOptions.None);
+            string[] segments = template.ToString().Split(new string[] { preprocessingSeparators.Import }, System.StringSplitOptions.None);
 
-            if (!IsOdd(split_link.Length))
+            if (!IsOdd(segments.Length))
             {
                 throw new OddNumberOfImportSeperatorsException();
             }
 
-            for (int i = 0; i < split_link.Length; i++)
+            for (int i = 0; i < segments.Length; i++)
             {
                 if (IsOdd(i))
                 {
-                    m_sections.Add(new LinkSection(split_link[i], templateLoaderDelegate, preprocessingSeparators, this));
+                    m_sections.Add(new LinkSection(segments[i], templateLoaderDelegate, preprocessingSeparators, this));
                 }
                 else
                 {
-                    ParseContentAndConstant(split_link[i], preprocessingSeparators.GetSetConstant);
+                    ParseContentAndConstant(segments[i], preprocessingSeparators.GetSetConstant);
                 }
             }
         }
@@ -78,31 +78,31 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
         /// <param name="preprocessingConstantSeparator">The separator used for constants.</param>
         internal void ParseContentAndConstant(string template, string preprocessingConstantSeparator)
         {
-            string[] split_array = template.Split(new string[] { preprocessingConstantSeparator }, System.StringSplitOptions.None);
+            string[] segments = template.Split(new string[] { preprocessingConstantSeparator }, System.StringSplitOptions.None);
 
-            if (!IsOdd(split_array.Length))
+            if (!IsOdd(segments.Length))
             {
                 throw new OddNumberOfConstantGetSetSeperatorsException();
             }
 
-            for (int j = 0; j < split_array.Length; j++)
+            for (int j = 0; j < segments.Length; j++)
             {
                 if (IsOdd(j))
                 {
-                    string[] constant_set = split_array[j].Split(new string[] { "=" }, 2, System.StringSplitOptions.None);
+                    string[] segment = segments[j].Split(new string[] { "=" }, 2, System.StringSplitOptions.None);
 
-                    if (constant_set.Length == 2)
+                    if (segment.Length == 2)
                     {
-                        m_sections.Add(new ConstantSetSection(constant_set[0], constant_set[1]));
+                        m_sections.Add(new ConstantSetSection(segment[0], segment[1]));
                     }
                     else
                     {
-                        m_sections.Add(new ConstantGetSection(constant_set[0]));
+                        m_sections.Add(new ConstantGetSection(segment[0]));
                     }
                 }
                 else
                 {
-                    m_sections.Add(new ContentSection(split_array[j]));
+                    m_sections.Add(new ContentSection(segments[j]));
                 }
             }
         }
@@ -114,9 +114,9 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
         /// <param name="parent">Parent of this section.</param>
         private static void CheckForCircularReference(string name, LinkSection parent)
         {
-            for (LinkSection cur = parent; cur != null; cur = cur.m_parent)
+            for (LinkSection level = parent; level != null; level = level.m_parent)
             {
-                if (cur.m_name == name)
+                if (level.m_name == name)
                 {
                     throw new CircularReferenceException();
                 }

@@ -40,23 +40,23 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 			for (; ; )
 			{
 				//start position of constant start and end
-				int gcseSt = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, pos);
+				int constantStart = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, pos);
 				//start position of flag start and end
-				int gfseSt = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, pos);
+				int flagStart = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, pos);
 
-				if (gcseSt == -1 && gfseSt == -1)
+				if (constantStart == -1 && flagStart == -1)
 					break;
 
-				if (IsLessThan(gfseSt, gcseSt))
+				if (IsLessThan(flagStart, constantStart))
 				{
-					if (pos != gfseSt)
-						m_sections.Add(new ContentSection(template.Substring(pos, gfseSt - pos)));
+					if (pos != flagStart)
+						m_sections.Add(new ContentSection(template.Substring(pos, flagStart - pos)));
 
-					int gfseEd = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, gfseSt + preprocessingSeparators.GetSetFlagStartEnd.Length);
-					if (gfseEd == -1)
+					int flagEnd = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, flagStart + preprocessingSeparators.GetSetFlagStartEnd.Length);
+					if (flagEnd == -1)
 						throw new OddNumberOfFlagGetSetSeperatorsException();
 
-					string tag = template.Substring(gfseSt + preprocessingSeparators.GetSetFlagStartEnd.Length, gfseEd - gfseSt - preprocessingSeparators.GetSetFlagStartEnd.Length);
+					string tag = template.Substring(flagStart + preprocessingSeparators.GetSetFlagStartEnd.Length, flagEnd - flagStart - preprocessingSeparators.GetSetFlagStartEnd.Length);
 					string[] tagData = tag.Split(new string[] { preprocessingSeparators.GetSetFlagCenter }, 2, StringSplitOptions.None);
 
 				if (tagData.Length == 2)
@@ -69,18 +69,18 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 				else
 					m_sections.Add(new FlagSetSection(tagData[0]));
 
-				pos = gfseEd + preprocessingSeparators.GetSetFlagStartEnd.Length;
+				pos = flagEnd + preprocessingSeparators.GetSetFlagStartEnd.Length;
 				}
 				else
 				{
-					if (pos != gcseSt)
-						m_sections.Add(new ContentSection(template.Substring(pos, gcseSt - pos)));
+					if (pos != constantStart)
+						m_sections.Add(new ContentSection(template.Substring(pos, constantStart - pos)));
 
-					int gcseEd = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, gcseSt + preprocessingSeparators.GetSetConstantStartEnd.Length);
-					if (gcseEd == -1)
+					int constantEnd = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, constantStart + preprocessingSeparators.GetSetConstantStartEnd.Length);
+					if (constantEnd == -1)
 						throw new OddNumberOfConstantGetSetSeperatorsException();
 
-					string tag = template.Substring(gcseSt + preprocessingSeparators.GetSetConstantStartEnd.Length, gcseEd - gcseSt - preprocessingSeparators.GetSetConstantStartEnd.Length);
+					string tag = template.Substring(constantStart + preprocessingSeparators.GetSetConstantStartEnd.Length, constantEnd - constantStart - preprocessingSeparators.GetSetConstantStartEnd.Length);
 					string[] tagData = tag.Split(new string[] { preprocessingSeparators.GetSetConstantCenter }, 2, StringSplitOptions.None);
 
 					if (tagData.Length == 2)
@@ -93,7 +93,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 					else
 						m_sections.Add(new ConstantGetSection(tagData[0]));
 
-					pos = gcseEd + preprocessingSeparators.GetSetConstantStartEnd.Length;
+					pos = constantEnd + preprocessingSeparators.GetSetConstantStartEnd.Length;
 				}
 			}
 

@@ -37,9 +37,9 @@ namespace Com.CylaTec.Api.RenderEngine.Reader
           }
         }
       
-        foreach (AbstractResolver loopAbstractResolver in stack)
+        foreach (AbstractResolver childResolver in stack)
         {
-          m_stack.Push(loopAbstractResolver);
+          m_stack.Push(childResolver);
         }
       
         m_value = string.Empty;        

@@ -14,7 +14,7 @@ namespace Com.CylaTec.Api.DataEngine.Handler.Self
                 return m_successor.Parse();
 
             IEnumerator enumerator = (IEnumerator)m_value;
-            List<Object> enumerable = new List<Object>();
+            List<Object> collection = new List<Object>();
             try
             {
                 enumerator.Reset();
@@ -30,10 +30,10 @@ namespace Com.CylaTec.Api.DataEngine.Handler.Self
 
             while (enumerator.MoveNext())
             {
-                enumerable.Add(enumerator.Current);
+                collection.Add(enumerator.Current);
             }
 
-            return enumerable.GetEnumerator();
+            return collection.GetEnumerator();
         }
     }
 }

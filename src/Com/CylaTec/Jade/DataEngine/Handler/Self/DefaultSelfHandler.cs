@@ -11,9 +11,9 @@ namespace Com.CylaTec.Jade.DataEngine.Handler.Self
 
 		internal override IEnumerator<Object> Parse()
 		{
-			List<Object> immutableList = new List<Object>();
-			immutableList.Add(m_value);
-			return immutableList.GetEnumerator();
+			List<Object> collection = new List<Object>();
+			collection.Add(m_value);
+			return collection.GetEnumerator();
 		}
 	}
 }

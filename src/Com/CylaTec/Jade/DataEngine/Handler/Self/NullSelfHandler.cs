@@ -15,8 +15,8 @@ namespace Com.CylaTec.Jade.DataEngine.Handler.Self
 			{
 				return m_successor.Parse();
 			}
-			List<Object> immutableList = new List<Object>();
-			return immutableList.GetEnumerator();
+			List<Object> collection = new List<Object>();
+			return collection.GetEnumerator();
 		}
 	}
 }

@@ -6,14 +6,14 @@ using QuavaTix.Path;
 
 namespace QuavaTix.Skeleton
 {
-    internal class NamedFormatterSkeleton : LocalFormatterPathInterface, LocalFormatterInterface
+    internal class LocalFormatterSkeleton : LocalFormatterPathInterface, LocalFormatterInterface
     {
         private AbstractPath m_path;
         private Type m_type;
         private FormatterDelegate m_formatterDelegate;
 
         internal
-        NamedFormatterSkeleton(AbstractPath path, Type type, FormatterDelegate formatterDelegate)
+        LocalFormatterSkeleton(AbstractPath path, Type type, FormatterDelegate formatterDelegate)
         {
             m_path = path;
             m_type = type;
