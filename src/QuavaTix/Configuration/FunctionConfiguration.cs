@@ -66,7 +66,7 @@ namespace QuavaTix.Configuration
         /// </summary>
         private List<ChildSortPathInterface> m_childSortPathInterfaces;
         /// <summary>
-        /// Currently not used, and is provided by the Renderable classes.
+        /// Whether the results of the callbacks are cached.
         /// </summary>
         private bool m_caching;
 
@@ -217,7 +217,7 @@ namespace QuavaTix.Configuration
             }
         }
         /// <summary>
-        /// Currently not used, and is provided by the Renderable classes.
+        /// Whether the results of the callbacks are cached.
         /// </summary>
         public bool Caching
         {

@@ -111,8 +111,7 @@ namespace QuavaTix.Data {
             foreach(I.Function.ConditionalFunctionPathInterface pathInterface in
                     m_configurationContext.ConditionalFunctionPathInterfaces) {
                 if(DoesChildPathMatch(name, pathInterface.Path)) {
-                    bool condition = pathInterface.Invoke(nodeExtender);
-                    if(condition) {
+                    if(pathInterface.Invoke(nodeExtender)) {
                         values.Add(String.Empty);
                     }
                 }
@@ -172,14 +171,14 @@ namespace QuavaTix.Data {
             // build a chain of sort comparators applicable to the list of
             // child objects by part name
 
-            List<QuavaTix.Data.Comparer.SortComparer> sortComparers =
-                new List<QuavaTix.Data.Comparer.SortComparer>();
+            List<SortComparer> sortComparers =
+                new List<SortComparer>();
             {
                 foreach(I.Sort.SortPathInterface pathInterface in
                         m_configurationContext.SortPathInterfaces) {
                     if(DoesChildPathMatch(name, pathInterface.Path)) {
                         sortComparers.Add(
-                            new QuavaTix.Data.Comparer.SortComparer(
+                            new SortComparer(
                                 pathInterface));
                     }
                 }
@@ -193,14 +192,14 @@ namespace QuavaTix.Data {
             // build a chain of self sort comparators applicable to the list
             // of child objects by part name
 
-            List<QuavaTix.Data.Comparer.SelfSortComparer> selfSortComparers =
-                new List<QuavaTix.Data.Comparer.SelfSortComparer>();
+            List<SelfSortComparer> selfSortComparers =
+                new List<SelfSortComparer>();
             {
                 foreach(I.Sort.SelfSortPathInterface pathInterface in
                         m_configurationContext.SelfSortPathInterfaces) {
                     if(DoesChildPathMatch(name, pathInterface.Path)) {
                         selfSortComparers.Add(
-                            new QuavaTix.Data.Comparer.SelfSortComparer(
+                            new SelfSortComparer(
                                 pathInterface));
                     }
                 }
@@ -214,14 +213,14 @@ namespace QuavaTix.Data {
             // build a chain of child sort comparators applicable to the list
             // of child objects by part name
 
-            List<QuavaTix.Data.Comparer.ChildSortComparer> childSortComparers =
-                new List<QuavaTix.Data.Comparer.ChildSortComparer>();
+            List<ChildSortComparer> childSortComparers =
+                new List<ChildSortComparer>();
             {
                 foreach(I.Sort.ChildSortPathInterface pathInterface in
                         m_configurationContext.ChildSortPathInterfaces) {
                     if(DoesChildPathMatch(name, pathInterface.Path)) {
                         childSortComparers.Add(
-                            new QuavaTix.Data.Comparer.ChildSortComparer(
+                            new ChildSortComparer(
                                 pathInterface));
                     }
                 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 using Com.CylaTec.Api.DataEngine;
 using QuavaTix.Context;
 
@@ -5,11 +7,11 @@ namespace QuavaTix.Data
 {
     internal class DefaultData : AbstractData
     {
-        private System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, object>> m_namedParameters;
-        private System.Collections.Generic.IEnumerator<object> m_parameters;
+        private IEnumerator<KeyValuePair<string, object>> m_namedParameters;
+        private IEnumerator<object> m_parameters;
 
         internal
-        DefaultData(ReflectionCache reflectionCache, ConfigurationContext configurationContext, System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, object>> namedParameters, System.Collections.Generic.IEnumerator<object> parameters) :
+        DefaultData(ReflectionCache reflectionCache, ConfigurationContext configurationContext, IEnumerator<KeyValuePair<string, object>> namedParameters, IEnumerator<object> parameters) :
         base(reflectionCache, configurationContext, null)
         {
             m_namedParameters = namedParameters;
@@ -17,7 +19,7 @@ namespace QuavaTix.Data
         }
 
         protected
-        override void ResolveChildData(System.Collections.Generic.List<object> values, string name)
+        override void ResolveChildData(List<object> values, string name)
         {
             m_namedParameters.Reset();
             while (m_namedParameters.MoveNext())
@@ -30,10 +32,10 @@ namespace QuavaTix.Data
                     }
                     else
                     {
-                        var selves = SelfReflection.Translate(ReflectionCache, m_namedParameters.Current.Value);
-                        while (selves.MoveNext())
+                        IEnumerator<object> selfValues = SelfReflection.Translate(ReflectionCache, m_namedParameters.Current.Value);
+                        while (selfValues.MoveNext())
                         {
-                            values.Add(selves.Current);
+                            values.Add(selfValues.Current);
                         }
                     }
                 }
@@ -42,14 +44,14 @@ namespace QuavaTix.Data
             m_parameters.Reset();
             while (m_parameters.MoveNext())
             {
-                var selves1 = SelfReflection.Translate(ReflectionCache, m_parameters.Current);
-                while (selves1.MoveNext())
+                IEnumerator<object> parameterValues = SelfReflection.Translate(ReflectionCache, m_parameters.Current);
+                while (parameterValues.MoveNext())
                 {
-                    object value = ChildReflection.Translate(ReflectionCache, selves1.Current, name);
-                    var selves2 = SelfReflection.Translate(ReflectionCache, value);
-                    while (selves2.MoveNext())
+                    object value = ChildReflection.Translate(ReflectionCache, parameterValues.Current, name);
+                    IEnumerator<object> childValues = SelfReflection.Translate(ReflectionCache, value);
+                    while (childValues.MoveNext())
                     {
-                        values.Add(selves2.Current);
+                        values.Add(childValues.Current);
                     }
                 }
             }

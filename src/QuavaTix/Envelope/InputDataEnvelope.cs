@@ -1,32 +1,35 @@
 using System.Collections.Generic;
 
+using Com.CylaTec.Api.RenderEngine;
+using QuavaTix.Data;
+
 namespace QuavaTix.Envelope
 {
-    class InputDataEnvelope : Com.CylaTec.Api.RenderEngine.InputDataInterface
+    class InputDataEnvelope : InputDataInterface
     {
-        QuavaTix.Data.AbstractData m_data;
+        AbstractData m_data;
 
-        internal InputDataEnvelope(QuavaTix.Data.AbstractData data)
+        internal InputDataEnvelope(AbstractData data)
         {
             m_data = data;
         }
 
-        System.Collections.Generic.IEnumerator<Com.CylaTec.Api.RenderEngine.InputDataInterface> Com.CylaTec.Api.RenderEngine.InputDataInterface.FetchParentData(int level)
+        IEnumerator<InputDataInterface> InputDataInterface.FetchParentData(int level)
         {
             return ConvertEnumerator(m_data.FetchParentData(level));
         }
 
-        System.Collections.Generic.IEnumerator<Com.CylaTec.Api.RenderEngine.InputDataInterface> Com.CylaTec.Api.RenderEngine.InputDataInterface.FetchChildData(string name)
+        IEnumerator<InputDataInterface> InputDataInterface.FetchChildData(string name)
         {
             return ConvertEnumerator(m_data.FetchChildData(name));
         }
 
-        System.Collections.Generic.IEnumerator<Com.CylaTec.Api.RenderEngine.InputDataInterface> Com.CylaTec.Api.RenderEngine.InputDataInterface.FetchRootData(string name)
+        IEnumerator<InputDataInterface> InputDataInterface.FetchRootData(string name)
         {
             return ConvertEnumerator(m_data.FetchRootData(name));
         }
 
-        string Com.CylaTec.Api.RenderEngine.InputDataInterface.Value
+        string InputDataInterface.Value
         {
             get 
             {
@@ -34,10 +37,10 @@ namespace QuavaTix.Envelope
             }
         }
 
-        private static IEnumerator<Com.CylaTec.Api.RenderEngine.InputDataInterface>
-            ConvertEnumerator(IEnumerator<QuavaTix.Data.AbstractData> enumerator)
+        private static IEnumerator<InputDataInterface>
+            ConvertEnumerator(IEnumerator<AbstractData> enumerator)
         {
-            List<Com.CylaTec.Api.RenderEngine.InputDataInterface> list = new List<Com.CylaTec.Api.RenderEngine.InputDataInterface>();
+            List<InputDataInterface> list = new List<InputDataInterface>();
             while (enumerator.MoveNext())
                 list.Add(new InputDataEnvelope(enumerator.Current));
             return list.GetEnumerator();

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Com.CylaTec.Api.DataEngine;
+using QuavaTix.Data;
 
 namespace QuavaTix.Extender
 {
@@ -10,9 +11,9 @@ namespace QuavaTix.Extender
     /// </summary>
     public class NodeExtender
     {
-        QuavaTix.Data.AbstractData m_data;
+        AbstractData m_data;
 
-        internal NodeExtender(QuavaTix.Data.AbstractData data)
+        internal NodeExtender(AbstractData data)
         {
             m_data = data;
         }
@@ -29,7 +30,7 @@ namespace QuavaTix.Extender
 
         public NodeExtender[] FetchChildNodes(string name)
         {
-            IEnumerator<QuavaTix.Data.AbstractData> enumerator = m_data.FetchChildData(name);
+            IEnumerator<AbstractData> enumerator = m_data.FetchChildData(name);
             List<NodeExtender> nodeExtenders = new List<NodeExtender>();
             while (enumerator.MoveNext())
                 nodeExtenders.Add(new NodeExtender(enumerator.Current));
@@ -38,7 +39,7 @@ namespace QuavaTix.Extender
 
         public int FetchChildLength(string name)
         {
-            IEnumerator<QuavaTix.Data.AbstractData> enumerator = m_data.FetchChildData(name);
+            IEnumerator<AbstractData> enumerator = m_data.FetchChildData(name);
             int length = 0;
             while (enumerator.MoveNext())
                 ++length;
@@ -47,7 +48,7 @@ namespace QuavaTix.Extender
 
         public NodeExtender[] FetchRootNodes(string name)
         {
-            IEnumerator<QuavaTix.Data.AbstractData> enumerator = m_data.FetchRootData(name);
+            IEnumerator<AbstractData> enumerator = m_data.FetchRootData(name);
             List<NodeExtender> nodeExtenders = new List<NodeExtender>();
             while (enumerator.MoveNext())
                 nodeExtenders.Add(new NodeExtender(enumerator.Current));
@@ -56,7 +57,7 @@ namespace QuavaTix.Extender
 
         public int FetchRootLength(string name)
         {
-            IEnumerator<QuavaTix.Data.AbstractData> enumerator = m_data.FetchRootData(name);
+            IEnumerator<AbstractData> enumerator = m_data.FetchRootData(name);
             int length = 0;
             while (enumerator.MoveNext())
                 ++length;

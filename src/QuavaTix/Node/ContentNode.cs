@@ -192,7 +192,7 @@ namespace QuavaTix.Node
         }
 
         internal
-        override System.Collections.Generic.IEnumerator<AbstractNode> FetchChildNodes()
+        override IEnumerator<AbstractNode> FetchChildNodes()
         {
             throw new NodeDoesNotHaveContainerException();
         }

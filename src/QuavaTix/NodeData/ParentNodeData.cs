@@ -27,7 +27,7 @@ namespace QuavaTix.NodeData {
 
         internal override string Name {
             get {
-                throw new NodeDoesNotHaveTagNameException(); // EXCEPTION
+                throw new NodeDoesNotHaveTagNameException();
             }
         }
 

@@ -33,7 +33,7 @@ namespace QuavaTix.NodeData {
 
         internal override int ParentLevel {
             get {
-                throw new NodeDoesNotHaveTagLevelException(); // EXCEPTION
+                throw new NodeDoesNotHaveTagLevelException();
             }
         }
     }

@@ -20,7 +20,7 @@ namespace Com.CylaTec.Api.LoaderEngine
 
         internal bool ContainsName(string name)
         {
-            return m_namedSectionReaders.Count((value) => value.Name == name) != 0 ? true : false;
+            return m_namedSectionReaders.Count((value) => value.Name == name) != 0;
         }
 
         internal bool MoveNext()

@@ -18,8 +18,7 @@ namespace Com.CylaTec.Jade.LoaderEngine
 			LinkSection link = new LinkSection(name, m_templateLoaderDelegate, m_preprocessingSeparators, null);
 			LoaderContext context = new LoaderContext();
 			link.WriteToContext(context);
-			String document = context.ToString();
-			return document;
+			return context.ToString();
 		}
 	}
 }

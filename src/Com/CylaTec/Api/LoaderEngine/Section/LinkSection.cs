@@ -49,7 +49,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 
             string template = templateLoaderDelegate(name);
 
-            string[] segments = template.ToString().Split(new string[] { preprocessingSeparators.Import }, System.StringSplitOptions.None);
+            string[] segments = template.Split(new string[] { preprocessingSeparators.Import }, System.StringSplitOptions.None);
 
             if (!IsOdd(segments.Length))
             {

@@ -20,7 +20,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 			m_parent = parent;
 
 			string template = templateLoaderDelegate(name);
-			string[] imports = template.ToString().Split(new string[]{ preprocessingSeparators.Import }, StringSplitOptions.None);
+			string[] imports = template.Split(new string[]{ preprocessingSeparators.Import }, StringSplitOptions.None);
 
 			if (!IsOdd(imports.Length))
 				throw new OddNumberOfImportSeperatorsException();

@@ -17,7 +17,7 @@ namespace Com.CylaTec.Jade.LoaderEngine.Section
 			m_parent = parent;
 
 			String template = templateLoaderDelegate(name);
-			String[] segments = template.ToString().Split(new String[] { preprocessingSeparators.Import }, StringSplitOptions.None);
+			String[] segments = template.Split(new String[] { preprocessingSeparators.Import }, StringSplitOptions.None);
 			if (!IsOdd(segments.Length))
 			{
 				throw new OddNumberOfImportSeperatorsException();
