@@ -15,8 +15,8 @@ using I = QuavaTix.Interfaces;
 namespace QuavaTix.Data {
 
     /// <summary>
-    /// Folder grouping that defines the interfaces which are
-    /// exclusively contained behind the root/child surface.
+    /// The data a template reads: the root, or an item of a name
+    /// with its child items.
     /// </summary>
     /// <remarks>
     /// Because data may be arbitrarily deep, it can not be

@@ -4,8 +4,8 @@ using D=QuavaTix.Data;
 
 namespace QuavaTix.Node {
     /// <summary>
-    /// Folder grouping that defines the interfaces which are
-    /// exclusively contained behind the parent/root/child surface.
+    /// A node of the parsed document: content, or a tag holding
+    /// child nodes.
     /// Nodes form an arbitrarily deep node graph in which each node
     /// refers to its parent.
     /// </summary>

@@ -2,9 +2,8 @@ using QuavaTix.Exceptions;
 
 namespace QuavaTix.NodeData {
     /// <summary>
-    /// Folder grouping that defines the interfaces which are
-    /// exclusively owned by the node/data ambiguity and are treaded
-    /// both as content and as tags.
+    /// Tells which data a tag node reads: a parent by level, or a
+    /// root or child item by name.
     /// </summary>
     abstract class AbstractNodeData {
         internal abstract bool IsParent();

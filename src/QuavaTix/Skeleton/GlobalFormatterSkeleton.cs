@@ -6,9 +6,7 @@ using D = QuavaTix.Delegates;
 namespace QuavaTix.Skeleton {
 
     /// <summary>
-    /// Folder grouping that defines the interfaces which are
-    /// referenced by full inheritance, and the objects which are
-    /// referenced by composition.
+    /// Binds a formatter delegate to the type of value it formats.
     /// </summary>
     class GlobalFormatterSkeleton : I.GlobalFormatterInterface {
         Type m_type;

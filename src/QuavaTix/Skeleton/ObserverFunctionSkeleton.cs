@@ -5,9 +5,7 @@ using D = QuavaTix.Delegates;
 
 namespace QuavaTix.Skeleton {
     /// <summary>
-    /// Folder grouping that defines the interfaces which are
-    /// referenced by full inheritance, and the objects which are
-    /// referenced by composition.
+    /// Binds an observer function delegate to a path.
     /// </summary>
     class ObserverFunctionSkeleton : I.ObserverFunctionPathInterface, I.ObserverFunctionInterface {
         AbstractPath m_path;

@@ -6,9 +6,7 @@ using D = QuavaTix.Delegates;
 
 namespace QuavaTix.Skeleton {
     /// <summary>
-    /// Folder grouping that defines the interfaces which are
-    /// referenced by full inheritance, and the objects which are
-    /// referenced by composition.
+    /// Binds a wildcard override delegate to a path.
     /// </summary>
     class WildcardOverrideSkeleton : I.WildcardOverridePathInterface, I.WildcardOverrideInterface {
         AbstractPath m_path;
