@@ -89,9 +89,9 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
             {
                 if (IsOdd(j))
                 {
-                    string[] segment = segments[j].Split(new string[] { "=" }, 2, System.StringSplitOptions.None);
+                    string[] segment = segments[j].Split(new string[] { "=" }, Constant.SPLIT_COUNT, System.StringSplitOptions.None);
 
-                    if (segment.Length == 2)
+                    if (segment.Length == Constant.SPLIT_COUNT)
                     {
                         m_sections.Add(new ConstantSetSection(segment[0], segment[1]));
                     }

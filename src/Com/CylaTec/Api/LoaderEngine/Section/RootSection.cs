@@ -44,7 +44,7 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 				//start position of flag start and end
 				int flagStart = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, pos);
 
-				if (constantStart == -1 && flagStart == -1)
+				if (constantStart == Constant.NOT_FOUND && flagStart == Constant.NOT_FOUND)
 					break;
 
 				if (IsLessThan(flagStart, constantStart))
@@ -53,13 +53,13 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 						m_sections.Add(new ContentSection(template.Substring(pos, flagStart - pos)));
 
 					int flagEnd = template.IndexOf(preprocessingSeparators.GetSetFlagStartEnd, flagStart + preprocessingSeparators.GetSetFlagStartEnd.Length);
-					if (flagEnd == -1)
+					if (flagEnd == Constant.NOT_FOUND)
 						throw new OddNumberOfFlagGetSetSeperatorsException();
 
 					string tag = template.Substring(flagStart + preprocessingSeparators.GetSetFlagStartEnd.Length, flagEnd - flagStart - preprocessingSeparators.GetSetFlagStartEnd.Length);
-					string[] tagData = tag.Split(new string[] { preprocessingSeparators.GetSetFlagCenter }, 2, StringSplitOptions.None);
+					string[] tagData = tag.Split(new string[] { preprocessingSeparators.GetSetFlagCenter }, Constant.SPLIT_COUNT, StringSplitOptions.None);
 
-				if (tagData.Length == 2)
+				if (tagData.Length == Constant.SPLIT_COUNT)
 				{
 					if (tagData[1].Contains(preprocessingSeparators.GetSetConstantStartEnd))
 						throw new ConstantInFlagException();
@@ -77,13 +77,13 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 						m_sections.Add(new ContentSection(template.Substring(pos, constantStart - pos)));
 
 					int constantEnd = template.IndexOf(preprocessingSeparators.GetSetConstantStartEnd, constantStart + preprocessingSeparators.GetSetConstantStartEnd.Length);
-					if (constantEnd == -1)
+					if (constantEnd == Constant.NOT_FOUND)
 						throw new OddNumberOfConstantGetSetSeperatorsException();
 
 					string tag = template.Substring(constantStart + preprocessingSeparators.GetSetConstantStartEnd.Length, constantEnd - constantStart - preprocessingSeparators.GetSetConstantStartEnd.Length);
-					string[] tagData = tag.Split(new string[] { preprocessingSeparators.GetSetConstantCenter }, 2, StringSplitOptions.None);
+					string[] tagData = tag.Split(new string[] { preprocessingSeparators.GetSetConstantCenter }, Constant.SPLIT_COUNT, StringSplitOptions.None);
 
-					if (tagData.Length == 2)
+					if (tagData.Length == Constant.SPLIT_COUNT)
 					{
 						if (tagData[1].Contains(preprocessingSeparators.GetSetFlagStartEnd))
 							throw new FlagInConstantException();
@@ -121,9 +121,9 @@ namespace Com.CylaTec.Api.LoaderEngine.Section
 
 		internal static bool IsLessThan(int value, int compare)
 		{
-			if (value == -1)
+			if (value == Constant.NOT_FOUND)
 				return false;
-			else if (compare == -1)
+			else if (compare == Constant.NOT_FOUND)
 				return true;
 			else
 				return value < compare;
